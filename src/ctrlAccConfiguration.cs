@@ -386,7 +386,7 @@ namespace melvinix
 		{
 			if (PubClass.UserMaintenance)
 			{
-				MelvinixCore.GeneralUI.frmUserRightsGroups userRightsGroups = new MelvinixCore.GeneralUI.frmUserRightsGroups
+				frmUserGroups userRightsGroups = new frmUserGroups
 				{
 					StartPosition = FormStartPosition.CenterScreen
 				};

@@ -176,7 +176,7 @@ namespace melvinix
                         }
                         string DMSConn = BuildDMSConstring(str);
                         string ACCConn = BuildACCConstring(str, dbNameStr);
-                        string AccDircon = string.Empty;
+                        string AccDircon = BuildACCDirectConstring(str, dbNameStr);
                         SetConStrings(str, ACCConn, AccDircon, DMSConn);
                         SetConStringsWEB(webData);
                         PubClass.CompanyName = section.CompanyItems[0].CompName;

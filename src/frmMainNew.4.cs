@@ -44,46 +44,6 @@ namespace melvinix
     /// </summary>
     public partial class frmMainNew : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        #region Global Variables
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.SimpleButton btnTasks;
-        private DevExpress.XtraEditors.PictureEdit picCompLogo;
-
-        private DevExpress.XtraEditors.GroupControl grpNotifications;
-
-        private DevExpress.XtraEditors.PictureEdit picBen;
-        private MelvinixCore.UserControls.ctrlNotifications notifications;
-
-        /// <summary>
-        /// Partial results of LoadD, each filled by its own query. The Both*, Additional* and
-        /// combined closed lists are built from these by concatenation.
-        /// </summary>
-        public List<ToDoTable> List1;
-        public List<ToDoTable> List2;
-        public List<ToDoTable> List3;
-        public List<ToDoTable> List4;
-
-        public List<ToDoTable> AdditionalList2;
-        public List<ToDoTable> AdditionalList;
-
-        public List<ToDoTable> BothLists;
-
-        public List<ToDoTable> ListNew1;
-        public List<ToDoTable> ListNew2;
-        public List<ToDoTable> BothNewLists;
-
-        public List<ToDoTable> ListClosed1;
-        public List<ToDoTable> ListClosed2;
-        public List<ToDoTable> ListClosed3;
-        public List<ToDoTable> AdditionalClosedList;
-        public List<ToDoTable> BothClosedList;
-        /// <summary>
-        /// The one data context that every query in LoadD goes through.
-        /// </summary>
-        MelvinixDataContext db;
-
-        #endregion
-
         #region Methods
 
         /// <summary>

@@ -14,7 +14,6 @@ using MelvinixCore;
 using MelvinixCore.Classes;
 using MelvinixCore.UserControls;
 using MelvinixDataLib;
-using MelvinixDataLib.Classes;
 using MelvinixFA.Classes;
 using MelvinixLabel;
 using MelvinixLayBy.Classes;
@@ -27,7 +26,6 @@ using MelvinixSearch;
 using MelvinixStocktake;
 using MelvinixTasksN;
 using melvinix.Classes;
-using melvinix.Forms;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
@@ -55,8 +53,6 @@ namespace melvinix
         private const string DailyChecksKey = @"Software\Melvinix\DailyChecks";
         private const string SizeCheckShownValue = "SizesVsItemShown";
 
-        private bool _mailFetching;
-
         /// <summary>
         /// Created here and replaced with a fresh instance during load, before it is docked into
         /// pnlControls.
@@ -73,9 +69,7 @@ namespace melvinix
         /// handler depends on this instance existing from construction.
         /// </summary>
         ctrlAccountingProcessing AccProcessing = new ctrlAccountingProcessing();
-        private bool _licenseCheckRunning;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;

@@ -10,6 +10,7 @@ using MelvinixCore;
 using MelvinixCore.Classes;
 using MelvinixDataLib;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace melvinix
@@ -23,6 +24,24 @@ namespace melvinix
         public frmSupplierJSInvInfo()
         {
             InitializeComponent();
+        }
+
+        private void frmSupplierJSInvInfo_Load(object sender, EventArgs e)
+        {
+            // The invoice's payables rows (one per GRV), the payments made against it, and its date.
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                var rows = db.AccountsPayables
+                    .Where(x => x.SupplierNumber == SuppNumber && x.SupInvNo == InvNo)
+                    .OrderBy(x => x.GRVNumber)
+                    .ToList();
+                bsInvoice.DataSource = rows;
+                bsDisbursements.DataSource = db.ExecuteQuery<DisbursementRow>(
+                    "SELECT h.DisbursementNo, h.DisbDate, l.RemitAmount FROM DisbursementHeader h INNER JOIN DisbursementLine l ON l.DisbursementNo = h.DisbursementNo WHERE h.SupplierNumber = {0} AND l.SupInvNo = {1} ORDER BY h.DisbDate, h.DisbursementNo",
+                    SuppNumber, InvNo).ToList();
+                // The stored date, or the caller's when the invoice has no payables rows.
+                dtInvDate.DateTime = rows.Select(x => x.SupInvDate).FirstOrDefault() ?? SupInvDate;
+            }
         }
         private void gvInvoice_RowCellClick(object sender, RowCellClickEventArgs e)
         {
