@@ -93,7 +93,6 @@ namespace melvinix
 
                     XtraMessageBox.Show("Itemcode changed.", "SUCCESS", MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation);
-                    this.Dispose();
                     this.Close();
                 }
                 else
@@ -107,7 +106,6 @@ namespace melvinix
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
             this.Close();
         }
 

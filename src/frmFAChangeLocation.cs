@@ -65,7 +65,6 @@ namespace melvinix
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
             this.Close();
         }
 
@@ -89,7 +88,6 @@ namespace melvinix
                     SerialNumber, "CHANGE LOCATION", CurrentItemCode, "FROM " + CurrentLocation, PubClass.PUserName);
 
                 XtraMessageBox.Show("Location changed.", "SUCCESS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.Dispose();
                 this.Close();
             }
         }

@@ -537,17 +537,21 @@ namespace melvinix
         private void ShowPOS()
         {
             // For till-only users the main form is disposed and closed before the till dialog
-            // opens modally, so the dialog is the only window left. Other till users have the main
-            // form hidden while the modal dialog runs, and it is shown again when the dialog
-            // returns.
+            // opens modally, so the dialog is the only window left; this waits until load has
+            // returned, as a form disposed inside its own load cannot finish showing. Other till
+            // users have the main form hidden while the modal dialog runs, and it is shown again
+            // when the dialog returns.
             frmPOSNew launch = new frmPOSNew();
             if (PubClass.POSUserOnly == true)
             {
                 launch.BringToFront();
                 GC.Collect();
-                Dispose();
-                Close();
-                launch.ShowDialog();
+                BeginInvoke(new Action(() =>
+                {
+                    Dispose();
+                    Close();
+                    launch.ShowDialog();
+                }));
             }
             else if (PubClass.POSUser == true)
             {

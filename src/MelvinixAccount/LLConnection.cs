@@ -13,7 +13,7 @@ namespace MelvinixAccount
     public static class LLConnection
     {
         /// <summary>
-        /// True when the package answers for the configured bookset.
+        /// True when the package answers and accepts the configured bookset and user.
         /// </summary>
         public static bool TestConnection()
         {
@@ -36,10 +36,10 @@ namespace MelvinixAccount
                 .Where(p => p.Length == 2)
                 .GroupBy(p => p[0].Trim().ToLowerInvariant())
                 .ToDictionary(g => g.Key, g => g.First()[1].Trim());
-            string value;
+            Func<string, string> part = key => parts.ContainsKey(key) ? parts[key] : "";
             int port;
-            int.TryParse(parts.TryGetValue("port", out value) ? value : "", out port);
-            return new LimeConnection(parts.TryGetValue("ip", out value) ? value : "", port, parts.TryGetValue("bookset", out value) ? value : "");
+            int.TryParse(part("port"), out port);
+            return new LimeConnection(part("ip"), port, part("bookset"), part("user"), part("password"));
         }
 
         /// <summary>
@@ -49,7 +49,8 @@ namespace MelvinixAccount
         {
             return new Dictionary<string, string>
             {
-                { "BOOKSET", "The bookset name is not valid." },
+                { "BOOKSET", "The accounting package does not hold this bookset." },
+                { "USER", "The accounting package refused the user name or password." },
                 { "REQUEST", "The accounting package did not understand the request." }
             };
         }

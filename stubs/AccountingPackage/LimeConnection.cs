@@ -1,6 +1,6 @@
 // Stand-in for the accounting package's client API (LimeAPI_MSVS2010.LimeConnection). Each request
-// opens a TCP connection to the package's server, sends one tab-separated line and reads the answer:
-// "OK", "ERR<tab>code", or rows ending with a line ".".
+// opens a TCP connection to the package's server, sends one tab-separated line (command, bookset,
+// user, password, arguments) and reads the answer: "OK", "ERR<tab>code", or rows ending with ".".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,21 +14,26 @@ namespace LimeAPI_MSVS2010
         public string Host = "127.0.0.1";
         public int Port;
         public string Bookset = "";
+        public string User = "";
+        public string Password = "";
         public int TimeoutMs = 5000;
 
         public LimeConnection()
         {
         }
 
-        public LimeConnection(string host, int port, string bookset)
+        public LimeConnection(string host, int port, string bookset, string user, string password)
         {
             Host = host;
             Port = port;
             Bookset = bookset;
+            User = user;
+            Password = password;
         }
 
         /// <summary>
-        /// True when the server answers for this bookset; throws TimeoutException when it does not answer.
+        /// True when the server holds the bookset and accepts the user; throws TimeoutException when it
+        /// does not answer.
         /// </summary>
         public bool Open()
         {
@@ -72,7 +77,7 @@ namespace LimeAPI_MSVS2010
                 using (TcpClient client = new TcpClient())
                 {
                     IAsyncResult connecting = client.BeginConnect(Host, Port, null, null);
-                    if (!connecting.AsyncWaitHandle.WaitOne(TimeoutMs) || !client.Connected)
+                    if (!connecting.AsyncWaitHandle.WaitOne(TimeoutMs))
                     {
                         throw new TimeoutException("The accounting package at " + Host + ":" + Port + " did not answer.");
                     }
@@ -81,7 +86,7 @@ namespace LimeAPI_MSVS2010
                     NetworkStream stream = client.GetStream();
                     StreamWriter writer = new StreamWriter(stream, new UTF8Encoding(false));
                     StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                    List<string> fields = new List<string> { command, Bookset };
+                    List<string> fields = new List<string> { command, Bookset, User, Password };
                     foreach (string a in args)
                     {
                         fields.Add((a ?? "").Replace('\t', ' ').Replace('\n', ' ').Replace('\r', ' '));

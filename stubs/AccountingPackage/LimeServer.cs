@@ -1,7 +1,8 @@
 // Stand-in for the accounting package's server. It listens on 127.0.0.1 and keeps the books of each
-// bookset in <folder>/<bookset>.books, one tab-separated record a line (ACCOUNT, BANK, MODULE, CONFIG,
-// DATA, POSTING). A bookset opened for the first time starts with a small chart of accounts.
-// Run: mono LimeAPI_MSVS2010.exe --port 5000 --books DIR
+// bookset in <folder>/<bookset>.books, one tab-separated record a line (USER, ACCOUNT, BANK, MODULE,
+// CONFIG, DATA, POSTING). It answers only for the booksets it holds and the users each one lists.
+// Run: mono LimeAPI_MSVS2010.exe --port 5000 --books DIR [--bookset NAME --user U --password P]
+// (--bookset creates that bookset, with a small chart of accounts and its one user, when it is missing).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -92,73 +93,84 @@ namespace LimeAPI_MSVS2010
 
         private string Answer(string[] request)
         {
-            if (request.Length < 2 || !Regex.IsMatch(request[1], "^[A-Za-z0-9_]+$"))
-            {
-                return "ERR\tBOOKSET\n";
-            }
             lock (books)
             {
-                string file = BooksetFile(request[1]);
-                if (!File.Exists(file))
+                string file = request.Length < 4 || !Regex.IsMatch(request[1], "^[A-Za-z0-9_]+$") ? null : BooksetFile(request[1]);
+                if (file == null || !File.Exists(file))
                 {
-                    File.WriteAllText(file, NewBookset(request[1]));
+                    return "ERR\tBOOKSET\n";
                 }
-                switch (request[0])
+                string[] lines = File.ReadAllLines(file);
+                if (!lines.Contains("USER\t" + request[2] + "\t" + request[3]))
                 {
-                    case "OPEN":
-                        return "OK\n";
-                    case "LIST":
-                        if (request.Length < 3)
-                        {
-                            break;
-                        }
-                        StringBuilder rows = new StringBuilder();
-                        foreach (string line in File.ReadAllLines(file).Where(l => l.StartsWith(request[2] + "\t")))
-                        {
-                            rows.Append(line.Substring(request[2].Length + 1)).Append('\n');
-                        }
-                        return rows.Append(".\n").ToString();
-                    case "POST":
-                        if (request.Length < 7)
-                        {
-                            break;
-                        }
-                        File.AppendAllText(file, "POSTING\t" + string.Join("\t", request.Skip(2)) + "\t" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n");
-                        return "OK\n";
+                    return "ERR\tUSER\n";
+                }
+                if (request[0] == "OPEN")
+                {
+                    return "OK\n";
+                }
+                if (request[0] == "LIST" && request.Length > 4 && request[4] != "USER")
+                {
+                    StringBuilder rows = new StringBuilder();
+                    foreach (string line in lines.Where(l => l.StartsWith(request[4] + "\t")))
+                    {
+                        rows.Append(line.Substring(request[4].Length + 1)).Append('\n');
+                    }
+                    return rows.Append(".\n").ToString();
+                }
+                if (request[0] == "POST" && request.Length > 8)
+                {
+                    File.AppendAllText(file, "POSTING\t" + string.Join("\t", request.Skip(4).Take(5)) + "\t" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n");
+                    return "OK\n";
                 }
                 return "ERR\tREQUEST\n";
             }
         }
 
-        private static string NewBookset(string bookset)
+        /// <summary>
+        /// Creates a bookset with a small chart of accounts and one user, unless it exists.
+        /// </summary>
+        public void CreateBookset(string bookset, string user, string password)
         {
-            return "CONFIG\tCompanyName\t" + bookset + "\n"
-                + "MODULE\tGeneral Ledger\nMODULE\tAccounts Receivable\nMODULE\tAccounts Payable\nMODULE\tInventory\n"
-                + "ACCOUNT\t1000/000\tSales\tIncome\tTrue\n"
-                + "ACCOUNT\t2000/000\tCost of Sales\tExpense\tTrue\n"
-                + "ACCOUNT\t3000/000\tGeneral Expenses\tExpense\tTrue\n"
-                + "ACCOUNT\t3050/000\tBank Charges\tExpense\tFalse\n"
-                + "ACCOUNT\t8300/000\tBank\tAsset\tTrue\n"
-                + "ACCOUNT\t9500/000\tVAT Control\tLiability\tTrue\n"
-                + "BANK\t8300/000\tCurrent Account\t0\tNA\tBANK\t\tNA\tTrue\tTrue\n";
+            lock (books)
+            {
+                if (!File.Exists(BooksetFile(bookset)))
+                {
+                    File.WriteAllText(BooksetFile(bookset), "USER\t" + user + "\t" + password + "\n"
+                        + "CONFIG\tCompanyName\t" + bookset + "\n"
+                        + "MODULE\tGeneral Ledger\nMODULE\tAccounts Receivable\nMODULE\tAccounts Payable\nMODULE\tInventory\n"
+                        + "ACCOUNT\t1000/000\tSales\tIncome\tTrue\n"
+                        + "ACCOUNT\t2000/000\tCost of Sales\tExpense\tTrue\n"
+                        + "ACCOUNT\t3000/000\tGeneral Expenses\tExpense\tTrue\n"
+                        + "ACCOUNT\t3050/000\tBank Charges\tExpense\tFalse\n"
+                        + "ACCOUNT\t8300/000\tBank\tAsset\tTrue\n"
+                        + "ACCOUNT\t9500/000\tVAT Control\tLiability\tTrue\n"
+                        + "BANK\t8300/000\tCurrent Account\t0\tNA\tBANK\t\tNA\tTrue\tTrue\n");
+                }
+            }
         }
 
         public static void Main(string[] args)
         {
             int port = 5000;
             string dir = "books";
+            string bookset = null, user = "", password = "";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
-                if (args[i] == "--port")
+                switch (args[i])
                 {
-                    port = int.Parse(args[i + 1]);
-                }
-                else if (args[i] == "--books")
-                {
-                    dir = args[i + 1];
+                    case "--port": port = int.Parse(args[i + 1]); break;
+                    case "--books": dir = args[i + 1]; break;
+                    case "--bookset": bookset = args[i + 1]; break;
+                    case "--user": user = args[i + 1]; break;
+                    case "--password": password = args[i + 1]; break;
                 }
             }
             LimeServer server = new LimeServer(dir);
+            if (bookset != null)
+            {
+                server.CreateBookset(bookset, user, password);
+            }
             server.Start(port);
             Console.WriteLine("Accounting package stand-in listening on 127.0.0.1:" + server.Port + ", books in " + Path.GetFullPath(dir));
             Thread.Sleep(Timeout.Infinite);

@@ -50,6 +50,12 @@ namespace DevExpress.XtraGrid
             set { base.DataSource = value; (mainView as ColumnView)?.Rebind(); }
         }
 
+        // Mono's grid may keep removed rows in its selection, which its Dispose then trips over.
+        protected override void Dispose(bool disposing)
+        {
+            try { base.Dispose(disposing); } catch (InvalidOperationException) { }
+        }
+
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); (mainView as ColumnView)?.Rebind(); }
     }
 
@@ -367,18 +373,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void OnInitNewRow(int rowHandle) { }
 
-        internal void UserAdded()
-        {
-            if (cm == null || cm.Position < 0) return;
-            newItem = cm.Current;
-            OnInitNewRow(cm.Position);
-        }
 
         public void DeleteRow(int rowHandle)
         {
             if (GetRow(rowHandle) == null) return;
-            if (GetRow(rowHandle) == newItem && rowHandle == cm.Position) { cm.CancelCurrentEdit(); newItem = null; }
-            else cm.RemoveAt(rowHandle);
+            if (GetRow(rowHandle) == newItem) CancelUpdateCurrentRow();
+            else { GridControl?.ClearSelection(); cm.RemoveAt(rowHandle); }
             RaiseFocused();
         }
 
@@ -399,18 +399,29 @@ namespace DevExpress.XtraGrid.Views.Base
                     CancelUpdateCurrentRow();
                 return false;
             }
+            Commit();
+            return true;
+        }
+
+        /// <summary>The list behind the grid (inside a BindingSource), which takes the new-row commit or cancel.</summary>
+        IList Inner => (cm.List as BindingSource)?.List ?? cm.List;
+
+        void Commit()
+        {
+            if (newItem != null) (Inner as ICancelAddNew)?.EndNew(Inner.IndexOf(newItem));
             cm.EndCurrentEdit();
             newItem = null;
             rowDirty = false;
             ApplyFilter();
-            return true;
         }
 
         public void CancelUpdateCurrentRow()
         {
             if (cm == null) return;
             GridControl?.CancelEdit();
-            cm.CancelCurrentEdit();
+            GridControl?.ClearSelection();
+            if (newItem != null) (Inner as ICancelAddNew)?.CancelNew(Inner.IndexOf(newItem));
+            else cm.CancelCurrentEdit();
             newItem = null;
             rowDirty = false;
             RaiseFocused();
@@ -424,6 +435,13 @@ namespace DevExpress.XtraGrid.Views.Base
             ValidateRow?.Invoke(this, a);
             GridControl.Rows[e.RowIndex].ErrorText = a.Valid ? "" : a.ErrorText;
             e.Cancel = !a.Valid;
+            if (a.Valid && newItem != null) BeginInvokeCommit();
+        }
+
+        void BeginInvokeCommit()
+        {
+            object item = newItem;
+            GridControl.BeginInvoke((Action)(() => { if (newItem == item && cm != null) Commit(); }));
         }
 
         /// <summary>Criteria of the form "[Field] = value" (joined by AND); rows that do not match are hidden.</summary>
@@ -559,8 +577,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (c == null) return;
                 RowCellClick?.Invoke(this, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), e.RowIndex, c, GetRowCellValue(e.RowIndex, c.FieldName)));
             };
-            g.UserAddedRow += (s, e) => UserAdded();
+            g.KeyDown += (s, e) =>
+            {
+                bool last = g.CurrentCell == null || g.CurrentCell.RowIndex == g.Rows.Count - 1;
+                if (CanAddRows && (e.KeyCode == Keys.Insert || (e.KeyCode == Keys.Down && last))) { AddNewRow(); e.Handled = true; }
+            };
         }
+
+        bool CanAddRows => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.AllowAddRows != DefaultBoolean.False
+            && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
 
         internal override void OnInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
 
@@ -569,7 +594,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.ApplyOptions();
             var g = GridControl;
             if (g == null) return;
-            g.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.AllowAddRows != DefaultBoolean.False && !g.ReadOnly;
+            // The grid's own new-row placeholder is not used (it adds list items on mere focus); with a
+            // new-item row, Insert or Down on the last row adds a row (AddNewRow).
+            g.AllowUserToAddRows = false;
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
         }

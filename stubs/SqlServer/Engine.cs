@@ -72,6 +72,7 @@ namespace SqlServerStandIn
         /// <summary>Runs a T-SQL batch; each statement's result (or row count) goes to the sink.</summary>
         public void Run(string sql, Dictionary<string, Param> ps, ResultSink sink)
         {
+            Current = sql;
             var t = new TSql(sql);
             foreach (string statement in t.Statements())
             {

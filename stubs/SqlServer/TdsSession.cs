@@ -191,6 +191,7 @@ namespace SqlServerStandIn
             }
             catch (Exception ex)
             {
+                Console.Error.WriteLine("SQL Server stand-in: " + ex.Message.Replace("\r\n", " ").Replace("\n", " ") + " in: " + Engine.Current);
                 flush(0x01);
                 w.Error(ex);
                 w.Done(doneToken, 0x02, 0, 0);

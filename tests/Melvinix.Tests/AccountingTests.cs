@@ -1,16 +1,13 @@
 // Issue 8: the accounting integration. The main window's rights step connects to the accounting
-// package (its stand-in, started here on a free port with a bookset folder of its own) and the
+// package (its stand-in, started here on a free port with a bookset "test" of its own) and the
 // processing strip posts the program's documents to it under the shared processing lock.
 using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using LimeAPI_MSVS2010;
 using MelvinixAccount.Classes;
 using melvinix;
@@ -23,45 +20,50 @@ namespace Melvinix.Tests
         readonly Database db;
         readonly LimeServer package;
         readonly string books;
+        readonly string[] settings = { ConfigurationManager.AppSettings["AccConnection"], ConfigurationManager.AppSettings["EnableAccProcessing"] };
 
         public AccountingTests(Database db)
         {
             this.db = db;
-            Console.Error.WriteLine("DBG " + string.Join(",", Directory.GetFiles(Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), "*.config*")) + " " + ConfigurationManager.ConnectionStrings[Database.ConnectionName]);
             books = Path.Combine(Path.GetTempPath(), "melvinix-books-" + Guid.NewGuid().ToString("N"));
             package = new LimeServer(books);
+            package.CreateBookset("test", "admin", "admin");
             package.Start(0);
-            PointPackage(package.Port);
+            PointPackage("test");
             SetAppSetting("EnableAccProcessing", "true");
             db.Execute("DELETE FROM dbo.Modules WHERE Name = {0}", "Accounting");
             db.Execute("INSERT INTO dbo.Modules (Name, Active) VALUES ({0}, 1)", "Accounting");
             db.Execute("DELETE FROM dbo.AccConfig");
             db.Execute("INSERT INTO dbo.AccConfig (AutoProcess, ConfigCompleted, EnableJournals) VALUES (1, 1, 0)");
             db.Execute("DELETE FROM dbo.ProcessLocks");
+            db.Execute("DELETE FROM dbo.InvoiceHeader");
             PubClass.MyTaxTypes.Clear();
         }
 
         public void Dispose()
         {
             package.Stop();
+            SetAppSetting("AccConnection", settings[0]);
+            SetAppSetting("EnableAccProcessing", settings[1]);
+            PubClass.AccountingM = false;
             try { Directory.Delete(books, true); } catch (IOException) { }
         }
 
-        static void PointPackage(int port)
+        void PointPackage(string bookset)
         {
-            SetAppSetting("AccConnection", "ip=127.0.0.1;port=" + port + ";user=admin;password=admin;bookset=test;host=");
+            SetAppSetting("AccConnection", "ip=127.0.0.1;port=" + package.Port + ";user=admin;password=admin;bookset=" + bookset + ";host=");
         }
 
+        /// <summary>
+        /// Mono reads the config file once per domain and builds AppSettings from that copy on every
+        /// read, so the loaded copy is changed.
+        /// </summary>
         static void SetAppSetting(string key, string value)
         {
-            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            XDocument doc = XDocument.Load(file);
-            XElement settings = doc.Root.Element("appSettings");
-            if (settings == null) doc.Root.Add(settings = new XElement("appSettings"));
-            settings.Elements("add").Where(e => (string)e.Attribute("key") == key).Remove();
-            settings.Add(new XElement("add", new XAttribute("key", key), new XAttribute("value", value)));
-            doc.Save(file);
-            ConfigurationManager.RefreshSection("appSettings");
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var config = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
+            config.AppSettings.Settings.Remove(key);
+            config.AppSettings.Settings.Add(key, value);
         }
 
         static void Call(object target, string method)
@@ -104,19 +106,21 @@ namespace Melvinix.Tests
         [Fact]
         public void WithThePackageReachableTheMainWindowListsItsAccountsAndStartsProcessing()
         {
-            Ui.Run(() =>
+            frmMainNew main = Ui.Run(() => new frmMainNew());
+            try
             {
-                using (var main = new frmMainNew())
-                {
-                    Call(main, "SetUserRights");
-                    var strip = Field<ctrlAccountingProcessing>(main, "AccProcessing");
-                    Assert.True(PubClass.AccConnected);
-                    Assert.Equal(new[] { "1000/000", "2000/000", "3000/000", "3050/000", "8300/000", "9500/000" }, AccountSession.MyExpenseAccountList.Select(a => a.AccountNumber));
-                    Assert.Equal("Current Account", AccountSession.MyBankAccounts.Single().Name);
-                    Assert.True(strip.timer1.Enabled);
-                    strip.timer1.Enabled = false;
-                }
-            });
+                Assert.Empty(Ui.Answer(() => Call(main, "SetUserRights")));
+                var strip = Field<ctrlAccountingProcessing>(main, "AccProcessing");
+                Assert.True(PubClass.AccConnected);
+                Assert.Equal(new[] { "1000/000", "2000/000", "3000/000", "3050/000", "8300/000", "9500/000" }, AccountSession.MyExpenseAccountList.Select(a => a.AccountNumber));
+                Assert.Equal("Current Account", AccountSession.MyBankAccounts.Single().Name);
+                Assert.True(strip.timer1.Enabled);
+                Ui.Run(() => strip.timer1.Enabled = false);
+            }
+            finally
+            {
+                Ui.Run(main.Dispose);
+            }
         }
 
         [Fact]
@@ -147,13 +151,9 @@ namespace Melvinix.Tests
         }
 
         [Fact]
-        public void WithThePackageUnreachableTheConnectionMessageShowsAndTheTaxListIsStillBuilt()
+        public void WithABooksetThePackageDoesNotHoldTheConnectionMessageShowsAndTheTaxListIsStillBuilt()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            PointPackage(closedPort);
+            PointPackage("other");
             frmMainNew main = Ui.Run(() => new frmMainNew());
             try
             {

@@ -87,10 +87,25 @@ namespace Melvinix.Tests
             return Ui.Run(() => Field<SimpleButton>(f, button).Enabled);
         }
 
+        /// <summary>Runs a click that opens further message boxes after the dialog handler has returned.</summary>
+        static void Later(Form d, Action act)
+        {
+            d.BeginInvoke((MethodInvoker)(() => act()));
+        }
+
+        /// <summary>The one label settings row: a 3-byte logo, label 1 of 50 x 25.</summary>
+        void LabelSettings()
+        {
+            db.Execute("DELETE FROM LabelSettings");
+            db.Execute("INSERT INTO LabelSettings (LogoLabels, Label1Width, Label1Height) VALUES ({0}, 50, 25)", new byte[] { 1, 2, 3 });
+        }
+
         static void Close(Form f)
         {
             Ui.Run(() => f.Close());
         }
+
+        // The jobs, one each.
 
         [Fact]
         public void Load_ListsSerialsAndQuantities_AndOffersTheCorrection()
@@ -100,7 +115,7 @@ namespace Melvinix.Tests
             Ui.Run(() =>
             {
                 Assert.Equal("Inventory Firearm Check - LD Pistol 9mm", f.Text);
-                var list = ((System.Collections.IEnumerable)Field<BindingSource>(f, "bsSerials").List).Cast<FrmInventoryFaCheck.FaCheckRow>().ToList();
+                var list = Field<BindingSource>(f, "bsSerials").List.Cast<FrmInventoryFaCheck.FaCheckRow>().ToList();
                 Assert.Equal(new[] { "LD1", "LD2", "LD3" }, list.Select(r => r.SerialNumber));
                 Assert.Equal(new bool?[] { true, true, false }, list.Select(r => r.OnHand));
                 Assert.Equal("LDO", list[1].INVOICENO);
@@ -108,23 +123,6 @@ namespace Melvinix.Tests
                 Assert.Equal("3", Field<TextEdit>(f, "txtCurrentOH").Text);
                 Assert.True(Field<SimpleButton>(f, "btnUpdateOHQty").Visible);
             });
-            Close(f);
-        }
-
-        [Fact]
-        public void SelectRow_EnablesTheButtonsEachRowAllows()
-        {
-            Seed("SR");
-            db.Execute("INSERT INTO FAVerifyHistory (SerialNumber, Period) VALUES ('SR2', {0})", DateTime.Now.ToString("yyyy-MM"));
-            var f = Open("SR");
-            string[] buttons = { "btnChangeItemCode", "btnChangeDispatched", "btnVerifyFA", "btnDelete", "btnUpdateLocation" };
-            // in stock: item code, verify; open invoice (verified this month): item code; dispatched: dispatch, verify
-            var expected = new[] { new[] { true, false, true, true, true }, new[] { true, false, false, true, true }, new[] { false, true, true, true, true } };
-            for (int n = 1; n <= 3; n++)
-            {
-                Select(f, n);
-                Assert.Equal(expected[n - 1], buttons.Select(b => Enabled(f, b)).ToArray());
-            }
             Close(f);
         }
 
@@ -148,18 +146,6 @@ namespace Melvinix.Tests
         }
 
         [Fact]
-        public void SetOnHandToExpected_WithoutAReason_ChangesNothing()
-        {
-            Seed("NR");
-            var f = Open("NR");
-            var texts = Ui.Answer(() => Ui.Click(f, "Set on hand to expected"), DialogResult.Yes, DialogResult.Cancel, DialogResult.OK);
-            Assert.Equal("A reason is needed. The on-hand quantity was not changed.", texts[2]);
-            Assert.Equal(3, Qty("Inventory", "NR"));
-            Assert.Null(db.Scalar("SELECT ID FROM StockAdjustment WHERE PartNumber = 'NR'"));
-            Close(f);
-        }
-
-        [Fact]
         public void MarkDispatched_StampsTheRegisterDispatch()
         {
             Seed("MD");
@@ -169,18 +155,6 @@ namespace Melvinix.Tests
             Assert.Equal("DISPATCHED", db.Scalar("SELECT ObjectType FROM InventorySerialNumber WHERE SerialNumber = 'MD3'"));
             Assert.Equal(Dispatched, db.Scalar("SELECT DispatchDate FROM InventorySerialNumber WHERE SerialNumber = 'MD3' AND Dispatched = 1 AND ObjectNumber = 'DISP'"));
             Assert.False(Enabled(f, "btnChangeDispatched"));
-            Close(f);
-        }
-
-        [Fact]
-        public void No_AtAConfirmation_WritesNothing()
-        {
-            Seed("NO");
-            var f = Open("NO");
-            Select(f, 3);
-            Assert.Equal(new[] { "Continue to update the status to DISPATCHED?" }, Ui.Answer(() => Ui.Click(f, "Mark dispatched"), DialogResult.No));
-            Assert.Equal(new[] { "Delete the serial record NO3?" }, Ui.Answer(() => Ui.Click(f, "Delete serial record"), DialogResult.No));
-            Assert.Equal("INVOICE", db.Scalar("SELECT ObjectType FROM InventorySerialNumber WHERE SerialNumber = 'NO3'"));
             Close(f);
         }
 
@@ -209,11 +183,12 @@ namespace Melvinix.Tests
                 {
                     Assert.Equal("SAFE 1", Ui.All<TextEdit>(d).First(t => t.Name == "txtCurrentLocation").Text);
                     Ui.All<LookUpEdit>(d).First().EditValue = "SHOWROOM";
-                    Ui.Click(d, "Change Location");
+                    Later(d, () => Ui.Click(d, "Change Location"));
                 },
                 d => Ui.Press(d, DialogResult.Yes),
                 d => Ui.Press(d, DialogResult.OK));
             Assert.Equal("Location changed.", texts[2]);
+            Assert.True(Ui.Run(() => f.Enabled));
             int id = RegId("CL1");
             Assert.Equal("SHOWROOM", db.Scalar("SELECT Location FROM FAALL WHERE FARegID = {0}", id));
             Assert.Equal("SHOWROOM", db.Scalar("SELECT Location FROM RETFirearms WHERE FARegID = {0}", id));
@@ -252,7 +227,7 @@ namespace Melvinix.Tests
         public void PrintLabel_SendsTheLabelToThePrinter()
         {
             Seed("PL");
-            db.Execute("INSERT INTO LabelSettings (LogoLabels, Label1Width, Label1Height) VALUES ({0}, 50, 25)", new byte[] { 1, 2, 3 });
+            LabelSettings();
             var f = Open("PL");
             Select(f, 1);
             LabelPrinter.Printer.OutputFolder = Path.Combine(Path.GetTempPath(), "fa-labels-" + Guid.NewGuid().ToString("N"));
@@ -354,6 +329,64 @@ namespace Melvinix.Tests
             Close(f);
         }
 
+        // Rules, branches and error paths.
+
+        [Fact]
+        public void SelectRow_EnablesTheButtonsEachRowAllows()
+        {
+            Seed("SR");
+            db.Execute("INSERT INTO FAVerifyHistory (SerialNumber, Period) VALUES ('SR2', {0})", DateTime.Now.ToString("yyyy-MM"));
+            var f = Open("SR");
+            string[] buttons = { "btnChangeItemCode", "btnChangeDispatched", "btnVerifyFA", "btnDelete", "btnUpdateLocation" };
+            // in stock: item code, verify; open invoice (verified this month): item code; dispatched: dispatch, verify
+            var expected = new[] { new[] { true, false, true, true, true }, new[] { true, false, false, true, true }, new[] { false, true, true, true, true } };
+            for (int n = 1; n <= 3; n++)
+            {
+                Select(f, n);
+                Assert.Equal(expected[n - 1], buttons.Select(b => Enabled(f, b)).ToArray());
+            }
+            Close(f);
+        }
+
+        [Fact]
+        public void SetOnHandToExpected_WithoutAReason_ChangesNothing()
+        {
+            Seed("NR");
+            var f = Open("NR");
+            var texts = Ui.Answer(() => Ui.Click(f, "Set on hand to expected"), DialogResult.Yes, DialogResult.Cancel, DialogResult.OK);
+            Assert.Equal("A reason is needed. The on-hand quantity was not changed.", texts[2]);
+            Assert.Equal(3, Qty("Inventory", "NR"));
+            Assert.Null(db.Scalar("SELECT ID FROM StockAdjustment WHERE PartNumber = 'NR'"));
+            Close(f);
+        }
+
+        [Fact]
+        public void No_AtAConfirmation_WritesNothing()
+        {
+            Seed("NO");
+            var f = Open("NO");
+            Select(f, 3);
+            Assert.Equal(new[] { "Continue to update the status to DISPATCHED?" }, Ui.Answer(() => Ui.Click(f, "Mark dispatched"), DialogResult.No));
+            Assert.Equal(new[] { "Delete the serial record NO3?" }, Ui.Answer(() => Ui.Click(f, "Delete serial record"), DialogResult.No));
+            Assert.Equal("INVOICE", db.Scalar("SELECT ObjectType FROM InventorySerialNumber WHERE SerialNumber = 'NO3'"));
+            Close(f);
+        }
+
+        [Fact]
+        public void PrintLabel_OfTheUsedFirearmsCode_UsesTheUsedLayout()
+        {
+            Seed("UF");
+            LabelSettings();
+            db.Execute("UPDATE Parameters SET UsedFirearmsItemcode = ' uf '");
+            var f = Open("UF");
+            Select(f, 1);
+            LabelPrinter.Printer.OutputFolder = Path.Combine(Path.GetTempPath(), "fa-labels-" + Guid.NewGuid().ToString("N"));
+            Assert.Empty(Ui.Answer(() => Ui.Click(f, "Print label")));
+            Assert.StartsWith("USED FIREARM", File.ReadAllLines(Directory.GetFiles(LabelPrinter.Printer.OutputFolder).Single())[1]);
+            db.Execute("UPDATE Parameters SET UsedFirearmsItemcode = NULL");
+            Close(f);
+        }
+
         [Fact]
         public void ChangeItemCode_ToACodeThatDoesNotExist_IsRefused()
         {
@@ -371,19 +404,25 @@ namespace Melvinix.Tests
         static System.Collections.Generic.List<string> ChangeItemCode(FrmInventoryFaCheck f, string code, DialogResult closeWith = DialogResult.OK)
         {
             Form dialog = null;
-            return Ui.Handle(() => Ui.Click(f, "Change item code"),
+            var texts = Ui.Handle(() => Ui.Click(f, "Change item code"),
                 d =>
                 {
                     dialog = d;
                     Ui.All<TextEdit>(d).First(t => t.Name == "txtNewItemCode").Text = code;
-                    Ui.Click(d, "Change Itemcode");
-                    if (!dialog.IsDisposed)
+                    Later(d, () =>
                     {
-                        Ui.Press(dialog, closeWith);
-                    }
+                        Ui.Click(d, "Change Itemcode");
+                        if (dialog.Visible)
+                        {
+                            Ui.Press(dialog, closeWith);
+                        }
+                    });
                 },
                 d => Ui.Press(d, DialogResult.Yes),
                 d => Ui.Press(d, DialogResult.OK));
+            // the check window is usable again once the dialog has closed
+            Assert.True(Ui.Run(() => f.Enabled));
+            return texts;
         }
     }
 }

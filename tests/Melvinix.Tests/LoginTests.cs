@@ -32,7 +32,7 @@ namespace Melvinix.Tests
 
         internal static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>Opens the login as Program.Main does (constructor with its splash, then Load); no message box may show.</summary>

@@ -62,6 +62,11 @@ namespace Melvinix.Tests
             return Ui.Run(() => (T)o.GetType().GetField(field, Members).GetValue(o));
         }
 
+        static Control Ribbon(frmMainNew main)
+        {
+            return Get<Control>(main, "ribbon");
+        }
+
         static void Call(object o, string method, params object[] args)
         {
             Ui.Run(() => o.GetType().GetMethod(method, Members).Invoke(o, args));
@@ -85,10 +90,10 @@ namespace Melvinix.Tests
         }
 
         /// <summary>Clicks the caption: a modal window it opens is described and closed, else the newest window is described.</summary>
-        static string Opens(Control main, string caption)
+        static string Opens(Control root, string caption)
         {
             string modal = null;
-            Ui.Handle(() => Ui.Click(main, caption), f => { modal = Describe(f); Ui.Press(f, DialogResult.Cancel); });
+            Ui.Handle(() => Ui.Click(root, caption), f => { modal = Describe(f); Ui.Press(f, DialogResult.Cancel); });
             Ui.Pump(20);
             return modal != null ? "modal " + modal : "shown " + Ui.Run(() => Describe(Application.OpenForms.Cast<Form>().Last()));
         }
@@ -96,6 +101,33 @@ namespace Melvinix.Tests
         static List<string> Keys(frmMainNew main, Keys keys)
         {
             return Ui.Answer(() => main.GetType().GetMethod("OnKeyDown", Members).Invoke(main, new object[] { new KeyEventArgs(keys) }));
+        }
+
+        [Fact]
+        public void LoadFillsTheStatusBarTitleLogoAndTransactionsPanel()
+        {
+            byte[] logo;
+            using (var bitmap = new System.Drawing.Bitmap(3, 2))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                logo = stream.ToArray();
+            }
+            DateTime twoMonthsAgo = DateTime.Today.AddMonths(-2);
+            db.Execute("UPDATE Parameters SET FirstPeriod = {0}, Logo = {1}", new DateTime(twoMonthsAgo.Year, twoMonthsAgo.Month, 1), logo);
+            try
+            {
+                frmMainNew main = Login("LOADU");
+                Assert.Equal(new[] { "Melvinix Demo Company", "03", "LOADU", "TILL 1", "DRAWER 1" },
+                    new[] { "lblCompName", "lblFinPer", "lblUser", "lblCashReg", "lblCashDraw" }.Select(l => Ui.Run(() => Get<BarItem>(main, l).Caption)));
+                Assert.Equal("Melvinix - 127.0.0.1  LOADU ", Ui.Run(() => main.Text));
+                Assert.IsType<ctrlAccTransactions>(Ui.Run(() => Get<Control>(main, "pnlControls").Controls.Cast<Control>().Single()));
+                Assert.Equal(new System.Drawing.Size(3, 2), Ui.Run(() => ((System.Drawing.Image)Get<PictureEdit>(main, "picCompLogo").EditValue).Size));
+            }
+            finally
+            {
+                db.Execute("UPDATE Parameters SET FirstPeriod = '2026-03-01', Logo = NULL");
+            }
         }
 
         [Fact]
@@ -172,8 +204,10 @@ namespace Melvinix.Tests
                 WaitFor(() => inbox.Caption == "Mail Inbox (2 unread)" && mailBox.Text == "Mail Box (2 unread)");
                 Assert.Empty(Directory.GetFiles(Path.Combine(root, "mailu"), "*.eml"));
 
-                Ui.Click(main, "Mail Inbox (2 unread)");
+                Ui.Click(Ribbon(main), "Mail Inbox (2 unread)");
                 var form = Ui.Find<MelvinixCore.Classes.frmMailInbox>();
+                Ui.Pump(300);
+                Assert.Equal("Mail Inbox (2 unread)", Ui.Run(() => inbox.Caption));
                 Ui.Run(() => form.grdMail.Rows[0].Selected = true);
                 WaitFor(() => inbox.Caption == "Mail Inbox (1 unread)" && mailBox.Text == "Mail Box (1 unread)");
                 Ui.Run(mailBox.PerformClick);
@@ -234,7 +268,7 @@ namespace Melvinix.Tests
             Assert.Contains("not validated", Ui.Run(() => Ui.All<Label>(Ui.Find<frmLicenseNotice>()).First().Text));
 
             string status = null;
-            Ui.Handle(() => Ui.Click(main, "Melvinix License"), f => { status = Ui.All<Label>(f).First().Text; Ui.Press(f, DialogResult.Cancel); });
+            Ui.Handle(() => Ui.Click(Ribbon(main), "Melvinix License"), f => { status = Ui.All<Label>(f).First().Text; Ui.Press(f, DialogResult.Cancel); });
             Assert.StartsWith("Licence status: not validated", status);
         }
 
@@ -242,7 +276,7 @@ namespace Melvinix.Tests
         public void ChosenSkinIsSavedForTheUserAndAppliedAtTheNextLogin()
         {
             frmMainNew main = Login("SKINU");
-            Ui.Click(main, "The Bezier");
+            Ui.Click(Ribbon(main), "The Bezier");
             PubClass.PUserName = "OTHERSKIN";
             Ui.Run(() => DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("Basic"));
 
@@ -262,7 +296,7 @@ namespace Melvinix.Tests
                 Control panel = Get<Control>(main, "pnlControls");
                 Func<string, Control> dock = caption =>
                 {
-                    Ui.Click(main, caption);
+                    Ui.Click(Ribbon(main), caption);
                     return Ui.Run(() => panel.Controls.Cast<Control>().Single());
                 };
                 Func<Control, string, bool> shown = (ctrl, element) => Ui.Run(() => (bool)Get<object>(ctrl, element).GetType().GetProperty("Visible").GetValue(Get<object>(ctrl, element)));
@@ -333,7 +367,7 @@ namespace Melvinix.Tests
                     { "Import Data", "shown MelvinixImport - frmImport ()" },
                     { "Import New", "shown AccImportExport - frmMainACCImpExp ()" },
                 };
-                Control ribbon = Get<Control>(main, "ribbon");
+                Control ribbon = Ribbon(main);
                 foreach (var item in expected)
                     Assert.Equal(item.Key + ": " + item.Value, item.Key + ": " + Opens(ribbon, item.Key));
                 Assert.Equal("shown MelvinixCore - frmInventoryQuickFind (BrowseOnly = False)", Opens(main, "Inventory Quick Find"));
@@ -345,8 +379,8 @@ namespace Melvinix.Tests
 
                 db.Execute("UPDATE Modules SET Active = 1 WHERE Name = 'LayBy'");
                 Ui.Answer(() => main = Login("MODU"));
-                Assert.Equal("shown MelvinixLayBy - MainLayBy ()", Opens(main, "LayBy"));
-                Assert.Equal("shown MelvinixLayBy - frmLayByQuote ()", Opens(main, "Calculate LayBy"));
+                Assert.Equal("shown MelvinixLayBy - MainLayBy ()", Opens(Ribbon(main), "LayBy"));
+                Assert.Equal("shown MelvinixLayBy - frmLayByQuote ()", Opens(Ribbon(main), "Calculate LayBy"));
             }
             finally
             {
@@ -359,12 +393,12 @@ namespace Melvinix.Tests
         public void ChecksInFrontOfModulesShowTheirMessages()
         {
             frmMainNew main = Login("CHKU", "Stocktake", "Salesman");
-            Assert.Equal(new[] { "Stocktake Module not Licensed. Please contact Melvinix Software Solutions for a license." }, Ui.Answer(() => Ui.Click(main, "Stock Take")));
+            Assert.Equal(new[] { "Stocktake Module not Licensed. Please contact Melvinix Software Solutions for a license." }, Ui.Answer(() => Ui.Click(Ribbon(main), "Stock Take")));
             Assert.Equal(new[] { "The Production module is not licensed. Please contact Melvinix Software Solutions for a license." },
                 Ui.Answer(() => Call(main, "bbtnProduction_ItemClick", null, null)));
             Assert.Equal(new[] { "You do not have the right to run the financial year end. Ask an administrator to add it to one of your rights groups." },
                 Ui.Answer(() => Call(main, "bbtnFinYearEnd_ItemClick", null, null)));
-            Assert.Equal(new[] { "Authenticate", "You do not have rights to view this sales report!" }, Ui.Answer(() => Ui.Click(main, "My Sales")));
+            Assert.Equal(new[] { "Authenticate", "You do not have rights to view this sales report!" }, Ui.Answer(() => Ui.Click(Ribbon(main), "My Sales")));
             Action<Form> master = f =>
             {
                 var boxes = Ui.All<TextBox>(f).ToList();
@@ -372,7 +406,7 @@ namespace Melvinix.Tests
                 boxes[1].Text = "admin";
                 Ui.All<Button>(f).First(b => b.Text == "OK").PerformClick();
             };
-            Assert.Equal("MelvinixReportsN.Sales - frmGeneralSalesN", Ui.Handle(() => Ui.Click(main, "My Sales"), master, f => Ui.Press(f, DialogResult.Cancel))[1]);
+            Assert.Equal("MelvinixReportsN.Sales - frmGeneralSalesN", Ui.Handle(() => Ui.Click(Ribbon(main), "My Sales"), master, f => Ui.Press(f, DialogResult.Cancel))[1]);
 
             db.Execute("UPDATE Modules SET Active = 1 WHERE Name = 'Production'");
             try
@@ -386,7 +420,7 @@ namespace Melvinix.Tests
                 db.Execute("UPDATE Modules SET Active = 0 WHERE Name = 'Production'");
             }
             main = Login("MASTERU", "Salesman", "IsMaster");
-            Assert.Equal(new[] { "MelvinixReportsN.Sales - frmGeneralSalesN" }, Ui.Answer(() => Ui.Click(main, "My Sales")));
+            Assert.Equal(new[] { "MelvinixReportsN.Sales - frmGeneralSalesN" }, Ui.Answer(() => Ui.Click(Ribbon(main), "My Sales")));
         }
 
         [Fact]
@@ -433,12 +467,30 @@ namespace Melvinix.Tests
         public void TillUsersGoStraightToThePointOfSale()
         {
             frmMainNew main = null;
-            Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, Ui.Answer(() => main = Login("POSU", "POSUser")));
+            string[] during = null;
+            Action<Form> pos = f =>
+            {
+                during = Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.Text).ToArray();
+                Ui.Press(f, DialogResult.Cancel);
+            };
+            Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, Ui.Handle(() => main = Login("POSU", "POSUser"), pos));
             Assert.True(Ui.Run(() => main.Visible));
-            Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, Ui.Answer(() => Ui.Click(main, "POS")));
+            Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, Ui.Handle(() => Ui.Click(Ribbon(main), "POS"), pos));
             Assert.True(Ui.Run(() => main.Visible));
 
-            Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, Ui.Answer(() => main = Login("POSONLYU", "POSUser", "POSUserOnly")));
+            Ui.Run(main.Dispose);
+            during = null;
+            Ui.Handle(() =>
+            {
+                main = Login("POSONLYU", "POSUser", "POSUserOnly");
+                DateTime until = DateTime.UtcNow.AddSeconds(20);
+                while (during == null && DateTime.UtcNow < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }, pos);
+            Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, during);
             Assert.True(Ui.Run(() => main.IsDisposed));
         }
 
@@ -448,7 +500,7 @@ namespace Melvinix.Tests
             db.Execute("UPDATE Modules SET Active = 1 WHERE Name = 'BenAI'");
             frmMainNew main = Login("HELPU", "AskMelvinix");
             db.Execute("UPDATE Modules SET Active = 0 WHERE Name = 'BenAI'");
-            Assert.Single(Ui.Answer(() => Ui.Click(main, "About Melvinix")), t => t.Contains("Melvinix"));
+            Assert.Single(Ui.Answer(() => Ui.Click(Ribbon(main), "About Melvinix")), t => t.Contains("Melvinix"));
             Control ben = Get<Control>(main, "picBen");
             Assert.True(Ui.Run(() => ben.Visible));
             Call(ben, "OnClick", EventArgs.Empty);
@@ -461,7 +513,7 @@ namespace Melvinix.Tests
                 guard.FormClosing += (s, e) => { reason = e.CloseReason; e.Cancel = true; };
                 guard.Show();
             });
-            Ui.Click(main, "Exit");
+            Ui.Click(Ribbon(main), "Exit");
             Assert.True(Ui.Run(() => main.IsDisposed));
             Assert.Equal(CloseReason.ApplicationExitCall, reason);
         }

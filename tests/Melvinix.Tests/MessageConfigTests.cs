@@ -14,13 +14,14 @@ using Xunit;
 
 namespace Melvinix.Tests
 {
-    /// <summary>Types Sales (Quote, Invoice) and Service (Booking, Reminder), and one message.</summary>
+    /// <summary>Types Sales (Quote, Invoice, Receipt), Service (Booking, Reminder) and Old (Old A, Old B), and one message.</summary>
     public class MessageConfigData : Database
     {
         public MessageConfigData()
         {
-            Execute("INSERT INTO dbo.MessageClass (MessageClass) VALUES ('Sales'), ('Service')");
-            Execute("INSERT INTO dbo.MessageClassBridge (MessageClassID, MessageSubClass) VALUES (1, 'Quote'), (1, 'Invoice'), (2, 'Booking'), (2, 'Reminder')");
+            Execute("INSERT INTO dbo.MessageClass (MessageClass) VALUES ('Sales'), ('Service'), ('Old')");
+            Execute("INSERT INTO dbo.MessageClassBridge (MessageClassID, MessageSubClass) VALUES (1, 'Quote'), (1, 'Invoice'), (1, 'Receipt'), "
+                + "(2, 'Booking'), (2, 'Reminder'), (3, 'Old A'), (3, 'Old B')");
             Execute("INSERT INTO dbo.DefaultMessage (MessageDescription, MessageClass, MessageSubClass, Message, SMS, EMAIL) VALUES ('Quote ready', 1, 1, 'Your quote is ready.', 1, 0)");
         }
 
@@ -59,6 +60,8 @@ namespace Melvinix.Tests
                 .First(h => ((MessageClass)Types.GetRow(h)).MessageClass1 == name));
         }
 
+        int SubTypeId(string name) => Convert.ToInt32(db.Scalar("SELECT ID FROM dbo.MessageClassBridge WHERE MessageSubClass = {0}", name));
+
         List<string> SubTypeNames()
         {
             // The rows the grid shows: those passing its filter.
@@ -88,6 +91,123 @@ namespace Melvinix.Tests
 
             Assert.Equal("Sub types of Service", Ui.Run(() => Get<Control>("lblSubTypes").Text));
             Assert.Equal(new[] { "Booking", "Reminder" }, SubTypeNames());
+        }
+        [Fact]
+        public void A_new_type_and_its_sub_type_are_saved_and_so_is_a_rename()
+        {
+            AddRow(Types, "MessageClass1", "Accounts");
+            Assert.Equal(new[] { "Saved." }, Save());
+            Assert.Equal(1, db.Count("MessageClass", "MessageClass = 'Accounts'"));
+
+            FocusType("Accounts");
+            AddRow(SubTypes, "MessageSubClass", "Statement");
+            Assert.Equal(new[] { "Saved." }, Save());
+            Assert.Equal(1, db.Count("MessageClassBridge", "MessageSubClass = 'Statement' AND MessageClassID = {0}", TypeId("Accounts")));
+            Assert.Equal(new[] { "Statement" }, SubTypeNames());
+
+            Ui.Run(() => Types.SetRowCellValue(Types.FocusedRowHandle, "MessageClass1", "Accounts payable"));
+            Assert.Equal(new[] { "Saved." }, Save());
+            Assert.Equal(0, db.Count("MessageClass", "MessageClass = 'Accounts'"));
+            Assert.Equal(1, db.Count("MessageClass", "MessageClass = 'Accounts payable'"));
+        }
+
+        [Fact]
+        public void A_sub_type_of_a_type_not_yet_saved_is_refused()
+        {
+            AddRow(Types, "MessageClass1", "Draft");
+            AddRow(SubTypes, "MessageSubClass", "Early");
+
+            var texts = Ui.Answer(() => SubTypes.UpdateCurrentRow(), DialogResult.No);
+            Assert.StartsWith("Save the new type before adding sub types to it.", Assert.Single(texts));
+        }
+
+        [Fact]
+        public void A_sub_type_without_a_name_is_refused()
+        {
+            FocusType("Service");
+            AddRow(SubTypes, "MessageSubClass", " ");
+
+            var texts = Ui.Answer(() => SubTypes.UpdateCurrentRow(), DialogResult.No);
+            Assert.StartsWith("Enter the sub type.", Assert.Single(texts));
+            Assert.Equal(0, db.Count("MessageClassBridge", "MessageSubClass = ' '"));
+        }
+
+        [Fact]
+        public void Remove_type_asks_then_removes_the_type_with_its_sub_types()
+        {
+            int id = TypeId("Old");
+            FocusType("Old");
+
+            Assert.Equal(new[] { "Remove the type Old and its sub types?" }, Ui.Answer(() => Ui.Click(form, "Remove type"), DialogResult.Yes));
+
+            Assert.Equal(0, db.Count("MessageClass", "ID = {0}", id));
+            Assert.Equal(0, db.Count("MessageClassBridge", "MessageClassID = {0}", id));
+        }
+
+        [Fact]
+        public void Remove_sub_type_asks_then_removes_it()
+        {
+            FocusType("Sales");
+            Ui.Run(() => SubTypes.FocusedRowHandle = Enumerable.Range(0, 20).First(h => ((MessageClassBridge)SubTypes.GetRow(h))?.MessageSubClass == "Receipt"));
+
+            Assert.Equal(new[] { "Remove the sub type Receipt?" }, Ui.Answer(() => Ui.Click(form, "Remove sub type"), DialogResult.Yes));
+
+            Assert.Equal(0, db.Count("MessageClassBridge", "MessageSubClass = 'Receipt'"));
+            Assert.Equal(new[] { "Quote", "Invoice" }, SubTypeNames());
+        }
+
+        [Fact]
+        public void Choosing_a_type_offers_only_its_sub_types()
+        {
+            MessagesTab();
+            Ui.Click(form, "New message");
+            Edit("lkType", TypeId("Service"));
+
+            Assert.Equal(new[] { "Booking", "Reminder" }, Ui.Run(() => ((IEnumerable<MessageClassBridge>)Get<LookUpEdit>("lkSubType").Properties.DataSource)
+                .Select(s => s.MessageSubClass).ToArray()));
+        }
+
+        [Fact]
+        public void A_new_message_is_saved_with_its_type_sub_type_and_text()
+        {
+            MessagesTab();
+            Ui.Click(form, "New message");
+            Edit("txtDescription", "Service due");
+            Edit("lkType", TypeId("Service"));
+            Edit("lkSubType", SubTypeId("Reminder"));
+            Edit("memMessage", "Your service is due.");
+            Edit("chkSMS", true);
+
+            Assert.Equal(new[] { "Saved." }, Save());
+            Assert.Equal(1, db.Count("DefaultMessage", "MessageDescription = 'Service due' AND MessageClass = {0} AND MessageSubClass = {1} "
+                + "AND Message = 'Your service is due.' AND SMS = 1 AND EMAIL = 0", TypeId("Service"), SubTypeId("Reminder")));
+        }
+
+        [Fact]
+        public void Save_names_the_first_gap_of_a_new_message_in_order()
+        {
+            MessagesTab();
+            Ui.Click(form, "New message");
+
+            Assert.Equal(new[] { "Please enter a description for this message." }, Save());
+            Edit("txtDescription", "Booking made");
+            Assert.Equal(new[] { "Please enter a type for this message." }, Save());
+            Edit("lkType", TypeId("Service"));
+            Assert.Equal(new[] { "Please enter a sub type for this message." }, Save());
+            Edit("lkSubType", SubTypeId("Booking"));
+            Assert.Equal(new[] { "Please enter the message text for this message." }, Save());
+            Assert.Equal(0, db.Count("DefaultMessage", "MessageDescription = 'Booking made'"));
+        }
+
+        [Fact]
+        public void Delete_message_asks_then_deletes_it()
+        {
+            MessagesTab();
+            var view = Get<GridView>("gvMessages");
+            Ui.Run(() => view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).First(h => ((DefaultMessage)view.GetRow(h)).MessageDescription == "Quote ready"));
+
+            Assert.Equal(new[] { "Delete the message Quote ready?" }, Ui.Answer(() => Ui.Click(form, "Delete message"), DialogResult.Yes));
+            Assert.Equal(0, db.Count("DefaultMessage", "MessageDescription = 'Quote ready'"));
         }
     }
 }

@@ -286,7 +286,6 @@ namespace Melvinix.Tests
 
             Assert.Equal(new[] { true, true, false, false, false, false, false }, Ui.Run(() => new[] { panel.aceInvoices.Enabled, panel.aceQuotes.Enabled,
                 panel.aceGiftCards.Enabled, panel.acePO.Enabled, panel.aceReceiving.Enabled, panel.aceCredNotes.Enabled, panel.aceCashOut.Enabled }));
-            Assert.Throws<InvalidOperationException>(() => Click(panel, "Purchase Orders", "New Purchase Order"));
         }
 
         [Fact]

@@ -122,6 +122,7 @@ namespace Melvinix.Tests
             Assert.Equal(new[] { "Saved." }, Ui.Answer(() => Ui.Click(form, "Save")));
 
             int id = Convert.ToInt32(db.Scalar("SELECT GroupID FROM dbo.UserGroups WHERE GroupName = 'Buyers'"));
+            Assert.True(id > 2);
             Assert.Equal(id, Ui.Run(() => ((MelvinixDataLib.UserGroup)Groups.GetFocusedRow()).GroupID));
             Assert.Equal(new[] { "ADMIN", "BOB", "CAROL" }, Names("gvNotInGroup"));
             db.Execute("DELETE FROM dbo.UserGroups WHERE GroupID = {0}", id);

@@ -23,6 +23,7 @@ namespace MelvinixCore.Classes
         }
 
         readonly string user;
+        bool loading;
         public DataGridView grdMail = new DataGridView
         {
             Dock = DockStyle.Fill,
@@ -53,6 +54,8 @@ namespace MelvinixCore.Classes
 
         private void LoadMail()
         {
+            // Binding selects the first row; that is not the user reading it.
+            loading = true;
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
                 grdMail.DataSource = db.ExecuteQuery<MailRow>("SELECT ID, Received, Sender, Subject, Body, IsRead FROM MailInbox WHERE UserName = {0} ORDER BY Received DESC", user).ToList();
@@ -60,11 +63,12 @@ namespace MelvinixCore.Classes
             grdMail.Columns["ID"].Visible = false;
             grdMail.Columns["Body"].Visible = false;
             grdMail.ClearSelection();
+            loading = false;
         }
 
         private void grdMail_SelectionChanged(object sender, EventArgs e)
         {
-            MailRow row = grdMail.CurrentRow == null || !grdMail.CurrentRow.Selected ? null : grdMail.CurrentRow.DataBoundItem as MailRow;
+            MailRow row = loading || grdMail.CurrentRow == null || !grdMail.CurrentRow.Selected ? null : grdMail.CurrentRow.DataBoundItem as MailRow;
             if (row == null)
             {
                 return;

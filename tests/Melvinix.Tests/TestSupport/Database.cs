@@ -34,14 +34,13 @@ namespace Melvinix.Tests
                 Process.GetCurrentProcess().Id))
             {
                 UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
+                RedirectStandardOutput = true
             });
             string line = server.StandardOutput.ReadLine();
             if (line == null || !line.Contains("listening"))
             {
                 Dispose();
-                throw new InvalidOperationException("SQL Server stand-in did not start: " + server.StandardError.ReadToEnd());
+                throw new InvalidOperationException("SQL Server stand-in did not start (its error is printed above)");
             }
             ConnectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=Melvinix;User ID=sa;Password=melvinix";
             PointConfig(port);
