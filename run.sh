@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts Melvinix: builds if needed, starts the SQL Server stand-in on 127.0.0.1:14330 with data/melvinix.db
 # (made from src/Database/Melvinix.sql when missing; an already listening stand-in is reused), then runs the
-# program under Mono on the current DISPLAY. A stand-in started here stops when the program ends.
+# program under Mono on the current DISPLAY. The stand-in goes on listening after the program ends.
 set -eu
 root="$(cd "$(dirname "$0")" && pwd)"
 out="$root/artifacts/bin/Melvinix/release"
@@ -21,9 +21,8 @@ fi
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }
 if ! listening; then
   mkdir -p "$root/data"
-  mono "$sqlexe" --port "$port" --db "$root/data/melvinix.db" --script "$root/src/Database/Melvinix.sql" >"$root/data/sqlserver.log" 2>&1 &
+  nohup mono "$sqlexe" --port "$port" --db "$root/data/melvinix.db" --script "$root/src/Database/Melvinix.sql" >"$root/data/sqlserver.log" 2>&1 &
   server=$!
-  trap 'kill $server 2>/dev/null' EXIT
   for _ in $(seq 1 60); do
     listening && break
     kill -0 "$server" 2>/dev/null || { cat "$root/data/sqlserver.log"; exit 1; }
