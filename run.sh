@@ -16,6 +16,7 @@ if changed; then
   for p in src/Melvinix.csproj stubs/SqlServer/SqlServer.csproj; do
     dotnet build "$root/$p" -c Release --artifacts-path "$root/artifacts" -v q -nologo
   done
+  touch "$out/Melvinix.exe"
 fi
 
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }

@@ -35,6 +35,7 @@ namespace DevExpress.XtraBars
         bool enabled = true;
         BarItemVisibility visibility;
         internal readonly List<BarItemLink> links = new List<BarItemLink>();
+        static readonly object sync = new object();
 
         public BarItem() { ItemLinks = new BarItemLinkCollection(Rebuild); }
         public string Name { get; set; }
@@ -66,7 +67,8 @@ namespace DevExpress.XtraBars
 
         void Rebuild() { Manager?.Ribbon?.Rebuild(); }
 
-        /// <summary>Brings every shown link up to date; safe from any thread.</summary>
+        /// <summary>Brings every shown link up to date; safe from any thread (changes made off the UI thread
+        /// are posted to it, or serialized while no window exists yet).</summary>
         void Refresh()
         {
             foreach (var link in links.ToArray())
@@ -74,7 +76,7 @@ namespace DevExpress.XtraBars
                 {
                     Control owner = tool.GetCurrentParent() ?? tool.Owner;
                     if (owner != null && owner.IsHandleCreated && owner.InvokeRequired) owner.BeginInvoke((Action)(() => Apply(tool)));
-                    else Apply(tool);
+                    else lock (sync) Apply(tool);
                 }
         }
 
@@ -139,7 +141,7 @@ namespace DevExpress.XtraBars
             drop.Tag = link;
             link.Tools.Add(drop);
             Apply(drop);
-            if (drop.Text.Length == 0) drop.Text = "Skins";
+            if (drop.Text.Length == 0) drop.Text = this is SkinPaletteDropDownButtonItem ? "Palettes" : "Skins";
             return drop;
         }
     }
@@ -182,14 +184,6 @@ namespace DevExpress.XtraBars
             return link;
         }
 
-        public void Remove(BarItemLink link)
-        {
-            if (!list.Remove(link)) return;
-            link.Item.links.Remove(link);
-            changed?.Invoke();
-        }
-
-        public void Clear() { foreach (var l in list.ToArray()) Remove(l); }
         public IEnumerator<BarItemLink> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 
@@ -253,7 +247,7 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
     }
 
-    /// <summary>A context menu of links.</summary>
+    /// <summary>A context menu of links (the program only declares them).</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(null); }
@@ -263,14 +257,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo => new LinksInfo(ItemLinks);
-
-        public void ShowPopup(Point screenPoint)
-        {
-            var menu = new ContextMenuStrip();
-            ItemLinks.Fill(menu.Items, true);
-            menu.Closed += (s, e) => { BarItemLinkCollection.Forget(menu.Items); menu.BeginInvoke((Action)menu.Dispose); };
-            menu.Show(screenPoint);
-        }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -364,9 +350,6 @@ namespace DevExpress.XtraBars.Alerter
 
         internal void OnButtonClick(AlertButtonClickEventArgs e) { ButtonClick?.Invoke(this, e); }
 
-        public void Show(Form owner, string caption, string text) { Show(owner, new AlertInfo(caption, text)); }
-        public void Show(Form owner, string caption, string text, Image image) { Show(owner, new AlertInfo(caption, text, image)); }
-
         /// <summary>Shows the popup in a corner of the owner's screen (the main screen without an owner).</summary>
         public void Show(Form owner, AlertInfo info)
         {
@@ -416,7 +399,7 @@ namespace DevExpress.XtraSplashScreen
             Default.ShowWaitForm();
         }
 
-        public void ShowWaitForm()
+        void ShowWaitForm()
         {
             form = (SplashScreen)Activator.CreateInstance(type);
             form.Show();

@@ -39,6 +39,7 @@ namespace DevExpress.XtraEditors
             this.properties = properties;
             inner.Dock = DockStyle.Fill;
             Controls.Add(inner);
+            TabStop = false;
             properties.Changed = OnPropertiesChanged;
             inner.TextChanged += (s, e) => OnTextChanged(e);
             inner.Click += (s, e) => OnClick(e);
@@ -48,8 +49,12 @@ namespace DevExpress.XtraEditors
             inner.KeyUp += (s, e) => OnKeyUp(e);
             DataBindings.CollectionChanged += (s, e) =>
             {
-                if (e.Element is Binding b && b.PropertyName == "EditValue")
-                    b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+                if (!(e.Element is Binding b) || b.PropertyName != "EditValue" || e.Action != CollectionChangeAction.Add) return;
+                b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+                b.DataSourceNullValue = null;
+                // Re-read when the source reports its item changed (Mono's bindings do not).
+                if (b.DataSource is IBindingList list)
+                    list.ListChanged += (o, a) => { if (a.ListChangedType == ListChangedType.ItemChanged || a.ListChangedType == ListChangedType.Reset) b.ReadValue(); };
             };
         }
 
@@ -440,7 +445,7 @@ namespace DevExpress.XtraEditors
             MinimizeBox = MaximizeBox = ShowInTaskbar = false;
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            label = new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(480, 0), Margin = new Padding(12), Name = "lblText" };
+            label = new Label { Text = text ?? "", UseMnemonic = false, AutoSize = true, MaximumSize = new Size(480, 0), Margin = new Padding(12), Name = "lblText" };
             var bar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Dock = DockStyle.Fill };
             DialogResult[] results = Results(buttons);
             for (int i = results.Length - 1; i >= 0; i--)

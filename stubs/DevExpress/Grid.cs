@@ -115,9 +115,7 @@ namespace DevExpress.XtraGrid.Columns
         readonly ColumnView view;
         internal GridColumnCollection(ColumnView view) { this.view = view; }
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
         protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.SyncColumns(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.SyncColumns(); }
     }
@@ -178,7 +176,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { }
     }
 
-    /// <summary>Columns, the focused row and the row operations, all on the bound list.</summary>
+    /// <summary>Columns, the focused row and the row operations, all on the bound list. Row handles count the
+    /// rows that pass the filter (0, 1, ...); negative handles mean no data row.</summary>
     public class ColumnView : BaseView
     {
         CurrencyManager cm;
@@ -290,7 +289,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.Reset) { newItem = null; rowDirty = false; }
-            if (e.ListChangedType == ListChangedType.ItemChanged) rowDirty = true;
+            if (e.ListChangedType == ListChangedType.ItemChanged && cm != null && e.NewIndex == cm.Position) rowDirty = true;
             RaiseFocused();
         }
 
@@ -304,10 +303,21 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
         }
 
-        IList List => cm?.List;
+        /// <summary>List indexes of the rows shown (passing the filter), in order: row handle h is Shown[h].</summary>
+        List<int> Shown
+        {
+            get
+            {
+                if (cm == null) Rebind();
+                return cm == null ? new List<int>() : Enumerable.Range(0, cm.Count).Where(i => Matches(cm.List[i]) || cm.List[i] == newItem).ToList();
+            }
+        }
+
+        int ToIndex(int rowHandle) { var shown = Shown; return rowHandle >= 0 && rowHandle < shown.Count ? shown[rowHandle] : -1; }
+        internal int ToHandle(int index) { int h = Shown.IndexOf(index); return h < 0 ? GridControl.InvalidRowHandle : h; }
 
         /// <summary>Number of data rows that pass the filter.</summary>
-        public int DataRowCount => List == null ? 0 : Enumerable.Range(0, List.Count).Count(i => Matches(List[i]));
+        public int DataRowCount => Shown.Count;
         public int RowCount => DataRowCount;
 
         public int FocusedRowHandle
@@ -315,20 +325,21 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 if (cm == null) Rebind();
-                if (cm == null || cm.Count == 0 || cm.Position < 0) return GridControl.InvalidRowHandle;
-                return Matches(cm.List[cm.Position]) || cm.List[cm.Position] == newItem ? cm.Position : GridControl.InvalidRowHandle;
+                return cm == null || cm.Count == 0 || cm.Position < 0 ? GridControl.InvalidRowHandle : ToHandle(cm.Position);
             }
             set
             {
-                if (cm == null) Rebind();
-                if (cm != null && value >= 0 && value < cm.Count) { if (value != cm.Position) UpdateCurrentRow(); cm.Position = value; }
+                int index = ToIndex(value);
+                if (index < 0) return;
+                if (index != cm.Position) UpdateCurrentRow();
+                cm.Position = index;
             }
         }
 
         public object GetRow(int rowHandle)
         {
-            if (cm == null) Rebind();
-            return List != null && rowHandle >= 0 && rowHandle < List.Count ? List[rowHandle] : null;
+            int index = ToIndex(rowHandle);
+            return index < 0 ? null : cm.List[index];
         }
 
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
@@ -341,8 +352,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return row == null ? null : Property(fieldName)?.GetValue(row);
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, column.FieldName); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
 
         /// <summary>Writes a cell of the row (converting the value to the field's type), as an edit in the grid does.</summary>
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -353,11 +362,10 @@ namespace DevExpress.XtraGrid.Views.Base
             Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
             if (value != null && !t.IsInstanceOfType(value)) value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
             p.SetValue(row, value);
-            if (rowHandle == cm.Position) rowDirty = true;
+            if (ToIndex(rowHandle) == cm.Position) rowDirty = true;
             GridControl?.Invalidate();
         }
 
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { SetRowCellValue(rowHandle, column.FieldName, value); }
 
         /// <summary>Adds a row to the bound list and focuses it; InitNewRow follows.</summary>
         public void AddNewRow()
@@ -367,7 +375,7 @@ namespace DevExpress.XtraGrid.Views.Base
             UpdateCurrentRow();
             cm.AddNew();
             newItem = cm.Current;
-            OnInitNewRow(cm.Position);
+            OnInitNewRow(ToHandle(cm.Position));
             RaiseFocused();
         }
 
@@ -376,9 +384,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void DeleteRow(int rowHandle)
         {
-            if (GetRow(rowHandle) == null) return;
-            if (GetRow(rowHandle) == newItem) CancelUpdateCurrentRow();
-            else { GridControl?.ClearSelection(); cm.RemoveAt(rowHandle); }
+            int index = ToIndex(rowHandle);
+            if (index < 0) return;
+            if (cm.List[index] == newItem) CancelUpdateCurrentRow();
+            else { GridControl?.ClearSelection(); cm.RemoveAt(index); }
             RaiseFocused();
         }
 
@@ -391,7 +400,7 @@ namespace DevExpress.XtraGrid.Views.Base
             CloseEditor();
             if (GridControl != null && GridControl.IsCurrentRowDirty) rowDirty = true;
             if (!rowDirty && newItem == null) return true;
-            var e = new ValidateRowEventArgs(cm.Position, cm.Current);
+            var e = new ValidateRowEventArgs(ToHandle(cm.Position), cm.Current);
             ValidateRow?.Invoke(this, e);
             if (!e.Valid)
             {
@@ -431,7 +440,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (cm == null || e.RowIndex != cm.Position || e.RowIndex >= cm.Count) return;
             if (!GridControl.IsCurrentRowDirty && !rowDirty && newItem == null) return;
-            var a = new ValidateRowEventArgs(e.RowIndex, cm.List[e.RowIndex]);
+            var a = new ValidateRowEventArgs(ToHandle(e.RowIndex), cm.List[e.RowIndex]);
             ValidateRow?.Invoke(this, a);
             GridControl.Rows[e.RowIndex].ErrorText = a.Valid ? "" : a.ErrorText;
             e.Cancel = !a.Valid;
@@ -454,11 +463,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 conditions = Regex.Matches(filter, @"\[(\w+)\]\s*=\s*('(?:[^']|'')*'|[^\s\)]+)")
                     .Cast<Match>().Select(m => new KeyValuePair<string, string>(m.Groups[1].Value, m.Groups[2].Value)).ToList();
                 if (cm == null) Rebind();
-                if (cm != null && cm.Count > 0 && FocusedRowHandle < 0)
-                {
-                    int first = Enumerable.Range(0, cm.Count).Where(i => Matches(cm.List[i])).DefaultIfEmpty(-1).First();
-                    if (first >= 0) cm.Position = first;
-                }
+                if (cm != null && cm.Count > 0 && FocusedRowHandle < 0 && DataRowCount > 0) cm.Position = ToIndex(0);
                 ApplyFilter();
                 RaiseFocused();
             }
@@ -500,14 +505,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int[] GetSelectedRows()
         {
             var g = GridControl;
-            int[] rows = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).Select(r => r.Index).OrderBy(i => i).ToArray();
+            int[] rows = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible)
+                .Select(r => ToHandle(r.Index)).Where(h => h >= 0).OrderBy(h => h).ToArray();
             return rows.Length == 0 && FocusedRowHandle >= 0 ? new[] { FocusedRowHandle } : rows;
         }
 
-        public void SelectRow(int rowHandle) { var g = GridControl; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { var g = GridControl; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = false; }
+        public void SelectRow(int rowHandle) { int i = ToIndex(rowHandle); if (i >= 0 && i < GridControl.Rows.Count) GridControl.Rows[i].Selected = true; }
         public void ClearSelection() { GridControl?.ClearSelection(); }
-        public void RefreshData() { cm?.Refresh(); }
     }
 }
 
@@ -575,7 +579,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (e.RowIndex < 0 || e.ColumnIndex < 0 || g.Rows[e.RowIndex].IsNewRow) return;
                 GridColumn c = Columns.FirstOrDefault(x => x.Column == g.Columns[e.ColumnIndex]);
                 if (c == null) return;
-                RowCellClick?.Invoke(this, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), e.RowIndex, c, GetRowCellValue(e.RowIndex, c.FieldName)));
+                int h = ToHandle(e.RowIndex);
+                RowCellClick?.Invoke(this, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), h, c, GetRowCellValue(h, c.FieldName)));
             };
             g.KeyDown += (s, e) =>
             {

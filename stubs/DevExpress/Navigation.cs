@@ -99,6 +99,7 @@ namespace DevExpress.XtraBars.Navigation
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
             TextAlign = ContentAlignment.MiddleLeft;
+            UseMnemonic = false;
             Height = 30;
             Margin = new Padding(0);
         }
@@ -146,7 +147,7 @@ namespace DevExpress.XtraBars.Navigation
                 h.Text = e.Style == ElementStyle.Group ? (e.Expanded ? "▾ " : "▸ ") + e.Text : e.Text;
                 h.Font = new Font(Font, e.Style == ElementStyle.Group ? FontStyle.Bold : FontStyle.Regular);
                 h.Padding = new Padding(8 + 16 * e.Depth, 0, 0, 0);
-                h.Width = Math.Max(50, list.ClientSize.Width - 4);
+                h.Width = Math.Max(50, list.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 2);
                 h.Enabled = e.Usable;
                 h.Visible = e.Visible && e.HeaderVisible && e.Reachable;
             }

@@ -137,7 +137,6 @@ namespace DevExpress.XtraReports.UI
             using (var form = new XtraPrinting.Preview.PrintPreviewFormEx(Report)) return form.ShowDialog();
         }
 
-        public void ShowPreview() { new XtraPrinting.Preview.PrintPreviewFormEx(Report).Show(); }
         public void Dispose() { }
     }
 }

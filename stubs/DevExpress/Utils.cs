@@ -10,11 +10,9 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum HKeyPrefix { Default, None, Show, Hide }
     public enum ContextAnimationType { None, OpacityAnimation, AnimateShowing, OutAnimation }
-    public enum WordWrap { Default, NoWrap, Wrap }
 
     public struct PointFloat
     {
@@ -36,9 +34,7 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public HKeyPrefix HotkeyPrefix { get; set; }
-        public WordWrap WordWrap { get; set; }
     }
 
     /// <summary>Appearance settings: kept as values only.</summary>
@@ -132,7 +128,6 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public static readonly string[] SkinNames = { "Basic", "Office 2019 Colorful", "The Bezier", "WXI" };
         public string SkinName { get; private set; } = "Basic";
-        public string ActiveSkinName => SkinName;
         public string ActiveSvgPaletteName { get; private set; } = "";
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public event EventHandler StyleChanged;

@@ -61,6 +61,7 @@ namespace SqlServerStandIn
             if (Regex.IsMatch(e, "^\u0001\\d+\u0001$")) return new Col('s', 4000);
             if (Regex.IsMatch(e, @"^-?\d+$")) return new Col('i', long.Parse(e) == (int)long.Parse(e) ? 4 : 8);
             if ((m = Regex.Match(e, @"^-?(\d*)\.(\d+)$")).Success) return new Col('d', 17) { Prec = (byte)Math.Min(38, m.Groups[1].Length + m.Groups[2].Length), Scale = (byte)m.Groups[2].Length };
+            if (e.StartsWith("-") || e.StartsWith("+")) return Of(e.Substring(1), stmt, ps, schema, depth + 1);
             if (e.StartsWith("@") && ps != null && ps.TryGetValue(e, out p)) return p.Type.Kind == 'i' ? new Col('i', 4) : p.Type;
             if ((m = Regex.Match(e, @"^(\w+)\s*\(([\s\S]*)\)$")).Success && TSql.Close(e, e.IndexOf('(')) == e.Length - 1)
             {
@@ -163,6 +164,7 @@ namespace SqlServerStandIn
                         if (s != null) return s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase);
                         return System.Convert.ToDouble(v) != 0;
                     case 'd': case 'm':
+                        if (v is double) s = ((double)v).ToString("R", Inv);
                         if (s != null) return decimal.Parse(s, NumberStyles.Float, Inv);
                         return System.Convert.ToDecimal(v);
                     case 'f': return System.Convert.ToDouble(v, Inv);

@@ -1,5 +1,6 @@
 // Test helper for driving WinForms windows: one UI thread for all tests (Run), modal dialogs read and
-// answered while an action runs (Answer), forms and controls found, events pumped.
+// answered while an action runs (Answer / Handle), buttons, menu items and grid cells clicked by what a
+// user sees (Click, ClickCell), forms and controls found (Find, All), events pumped (Pump).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -138,9 +139,10 @@ namespace Melvinix.Tests
             {
                 var grid = view.GridControl;
                 var col = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == column.FieldName && c.HeaderText == column.Caption);
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == view.GetRow(rowHandle));
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                grid.CurrentCell = grid.Rows[rowHandle].Cells[col.Index];
-                typeof(DataGridView).GetMethod("OnCellClick", flags).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col.Index, rowHandle) });
+                grid.CurrentCell = row.Cells[col.Index];
+                typeof(DataGridView).GetMethod("OnCellClick", flags).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col.Index, row.Index) });
                 if (clicks > 1) typeof(Control).GetMethod("OnDoubleClick", flags).Invoke(grid, new object[] { EventArgs.Empty });
             });
         }
