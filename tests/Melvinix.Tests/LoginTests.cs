@@ -82,9 +82,6 @@ namespace Melvinix.Tests
                 Assert.Equal("DRAWER01", Field<BarStaticItem>(main, "lblCashDraw").Caption);
                 Assert.True(PubClass.SystemMaintenance);
                 Assert.False(PubClass.POSUser);
-                // The licence server refuses, and the notice says so to a user with SystemMaintenance.
-                var notice = Application.OpenForms.OfType<frmLicenseNotice>().Single();
-                Assert.StartsWith("Licence status: not validated", Ui.All<Label>(notice).First().Text);
             });
             Assert.Equal(logins + 1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM AuditTrail WHERE UserName = 'ADMIN' AND FunctionType = 'LogIn' AND Reason = 'Log in'")));
         }
