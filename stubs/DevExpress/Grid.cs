@@ -278,13 +278,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             if (m == cm) return;
-            if (cm != null) { cm.PositionChanged -= PositionChanged; cm.ListChanged -= ListChanged; }
+            if (cm != null) { cm.PositionChanged -= PositionChanged; cm.ListChanged -= ListChanged; cm.MetaDataChanged -= MetaDataChanged; }
             cm = m;
-            if (cm != null) { cm.PositionChanged += PositionChanged; cm.ListChanged += ListChanged; }
+            if (cm != null) { cm.PositionChanged += PositionChanged; cm.ListChanged += ListChanged; cm.MetaDataChanged += MetaDataChanged; }
             RaiseFocused();
         }
 
         void PositionChanged(object sender, EventArgs e) { RaiseFocused(); }
+
+        // A BindingSource given a shorter list tells of the new list before it moves the position, and Mono's grid
+        // then seeks the old position past the end: the focus moves to the last row first, as the real grid does.
+        void MetaDataChanged(object sender, EventArgs e) { if (cm.Position >= cm.Count) cm.Refresh(); }
 
         void ListChanged(object sender, ListChangedEventArgs e)
         {

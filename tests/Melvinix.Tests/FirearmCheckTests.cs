@@ -216,10 +216,12 @@ namespace Melvinix.Tests
         {
             Seed("DL");
             var f = Open("DL");
-            Select(f, 2);
-            Ui.Answer(() => Ui.Click(f, "Delete serial record"), DialogResult.Yes);
-            Assert.Null(db.Scalar("SELECT ISID FROM InventorySerialNumber WHERE SerialNumber = 'DL2'"));
-            Assert.Equal(2, Ui.Run(() => Field<GridView>(f, "gvSerials").DataRowCount));
+            Select(f, 3);
+            Assert.Empty(Ui.Answer(() => Ui.Click(f, "Delete serial record"), DialogResult.Yes).Skip(1));
+            Assert.Null(db.Scalar("SELECT ISID FROM InventorySerialNumber WHERE SerialNumber = 'DL3'"));
+            // the last row is focused now, and the grid still reloads
+            Assert.Equal(1, Ui.Run(() => Field<GridView>(f, "gvSerials").FocusedRowHandle));
+            Ui.Click(f, "Refresh");
             Close(f);
         }
 
@@ -320,9 +322,10 @@ namespace Melvinix.Tests
         {
             Seed("OI");
             Seed("OJ");
+            db.Execute("DELETE FROM InventorySerialNumber WHERE SerialNumber = 'OI3'");
             var f = Open("OI");
             Select(f, 2);
-            ChangeItemCode(f, "OJ");
+            Assert.Equal("Itemcode changed.", ChangeItemCode(f, "OJ").Last());
             Assert.Equal("OJ", db.Scalar("SELECT PartNumber FROM InvoiceSerials WHERE SerialNumber = 'OI2'"));
             Assert.Equal("OJ", db.Scalar("SELECT PartNumber FROM InvoiceLine WHERE SerialNumber = 'OI2'"));
             Assert.Equal(new[] { 4.0, 3.0 }, new[] { Qty("Inventory", "OI"), Qty("Inventory", "OJ") });

@@ -61,14 +61,12 @@ namespace Melvinix.Tests
             });
         }
 
+        /// <summary>Clicks the login's row, which focuses and selects it.</summary>
         void Pick(string gridView, string name)
         {
-            Ui.Run(() =>
-            {
-                var view = Get<GridView>(gridView);
-                view.ClearSelection();
-                view.SelectRow(Enumerable.Range(0, view.DataRowCount).First(h => ((frmUserGroups.UserRow)view.GetRow(h)).Username == name));
-            });
+            var view = Get<GridView>(gridView);
+            int handle = Ui.Run(() => Enumerable.Range(0, view.DataRowCount).First(h => ((frmUserGroups.UserRow)view.GetRow(h)).Username == name));
+            Ui.ClickCell(view, handle, view.Columns[0]);
         }
 
         void NewGroup(string name)
