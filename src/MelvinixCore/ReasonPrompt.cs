@@ -18,7 +18,7 @@ namespace MelvinixCore
             {
                 if (frm.ShowDialog(owner) == DialogResult.OK)
                 {
-                    return (string)frm.lstReasons.SelectedItem;
+                    return (string)frm.cmbReasons.SelectedItem;
                 }
             }
 
@@ -30,31 +30,18 @@ namespace MelvinixCore
     /// <summary>
     /// The reason dialog: the choices in a list, OK (enabled once one is chosen) and Cancel.
     /// </summary>
-    public class frmReasonPrompt : XtraForm
+    public partial class frmReasonPrompt : XtraForm
     {
-        public ListBox lstReasons = new ListBox { Name = "lstReasons", Dock = DockStyle.Fill };
-        public Button btnOK = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Enabled = false, Dock = DockStyle.Right };
-        public Button btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-
         public frmReasonPrompt(string title, string[] choices)
         {
+            InitializeComponent();
             Text = title;
-            Width = 460;
-            Height = 220;
-            StartPosition = FormStartPosition.CenterParent;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MinimizeBox = MaximizeBox = false;
-            lstReasons.Items.AddRange(choices);
-            lstReasons.SelectedIndexChanged += (s, e) => btnOK.Enabled = lstReasons.SelectedIndex >= 0;
+            cmbReasons.Properties.Items.AddRange(choices);
+        }
 
-            Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
-            pnlButtons.Controls.Add(btnOK);
-            pnlButtons.Controls.Add(btnCancel);
-            Controls.Add(lstReasons);
-            Controls.Add(new Label { Text = "Choose a reason:", Dock = DockStyle.Top, Height = 22 });
-            Controls.Add(pnlButtons);
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
+        private void cmbReasons_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            btnOK.Enabled = cmbReasons.SelectedIndex >= 0;
         }
     }
 }

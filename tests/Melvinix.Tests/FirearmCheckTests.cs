@@ -133,7 +133,7 @@ namespace Melvinix.Tests
             var f = Open("OH");
             var texts = Ui.Handle(() => Ui.Click(f, "Set on hand to expected"),
                 d => Ui.Press(d, DialogResult.Yes),
-                d => { ((MelvinixCore.frmReasonPrompt)d).lstReasons.SelectedIndex = 1; Ui.Press(d, DialogResult.OK); },
+                d => { ((MelvinixCore.frmReasonPrompt)d).cmbReasons.SelectedIndex = 1; Ui.Press(d, DialogResult.OK); },
                 d => Ui.Press(d, DialogResult.OK));
             Assert.Contains("from 3 to 2, the serial numbers in stock:\r\n\r\nOH1, OH2", texts[0]);
             Assert.Equal("Inventory quantity updated.", texts[2]);

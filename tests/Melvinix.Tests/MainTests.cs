@@ -261,15 +261,40 @@ namespace Melvinix.Tests
             }, f => { seen++; Ui.Press(f, DialogResult.OK); });
         }
         [Fact]
-        public void LicenceNoticeShowsTheLicenceIsNotValidated()
+        public void LicenceNoticeShowsTheLicenceIsNotValidatedAndCloses()
         {
             frmMainNew main = Login("LICU", "SystemMaintenance");
             WaitFor(() => Application.OpenForms.OfType<frmLicenseNotice>().Any());
             Assert.Contains("not validated", Ui.Run(() => Ui.All<Label>(Ui.Find<frmLicenseNotice>()).First().Text));
+            Ui.Click(Ui.Find<frmLicenseNotice>(), "Close");
+            Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<frmLicenseNotice>().ToList()));
 
             string status = null;
             Ui.Handle(() => Ui.Click(Ribbon(main), "Melvinix License"), f => { status = Ui.All<Label>(f).First().Text; Ui.Press(f, DialogResult.Cancel); });
             Assert.StartsWith("Licence status: not validated", status);
+        }
+
+        [Fact]
+        public void CurrentUserPrintersStoresTheChosenPrintersAndTheNextLoginAsksNoMore()
+        {
+            db.Execute("INSERT INTO Users (Username, Password, Active, DefaultWarehouse) VALUES ('PRINTU', 'pw', 1, 'MAIN')");
+            Assert.Equal(new[] { "User Printers" }, LoginTests.LogIn(LoginTests.Open(), "PRINTU", "pw"));
+            Ui.Handle(() => Ui.Click(Ribbon(Ui.Find<frmMainNew>()), "Current User Printers"), f =>
+            {
+                Get<ComboBoxEdit>(f, "cmbDefault").Text = "Office A4";
+                Get<ComboBoxEdit>(f, "cmbLabel").Text = "Shelf Labels";
+                Get<ComboBoxEdit>(f, "cmbReceipt").Text = "Till Slips";
+                Ui.Click(f, "Save");
+            });
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM UserPrinters WHERE UserName = 'PRINTU' AND Workstation = {0} AND DefaultPrinter = 'Office A4' AND LabelPrinter = 'Shelf Labels' AND ReceiptPrinter = 'Till Slips'",
+                PubClass.ProcessorID + PubClass.TillName)));
+
+            Dispose();
+            Assert.Equal(new[] { "Your Default Printer is NOT online! Please check your printers in Printers and Device.",
+                "Your Label Printer is NOT online! Please check your printers in Printers and Device.",
+                "Your Receipt Printer is NOT online! Please check your printers in Printers and Device." },
+                LoginTests.LogIn(LoginTests.Open(), "PRINTU", "pw"));
+            Assert.True(Ui.Run(() => Ui.Find<frmMainNew>().Visible));
         }
 
         [Fact]
@@ -371,7 +396,6 @@ namespace Melvinix.Tests
                 foreach (var item in expected)
                     Assert.Equal(item.Key + ": " + item.Value, item.Key + ": " + Opens(ribbon, item.Key));
                 Assert.Equal("shown MelvinixCore - frmInventoryQuickFind (BrowseOnly = False)", Opens(main, "Inventory Quick Find"));
-                Assert.StartsWith("modal ", Opens(ribbon, "Current User Printers"));
                 string quote = Opens(ribbon, "Calculate Finance");
                 Assert.StartsWith("shown MelvinixFinance - frmQuote (", quote);
                 Assert.Contains("QuoteOnly = True", quote);

@@ -109,7 +109,7 @@ namespace Melvinix.Tests
             var form = Ui.Find<frmSystemIntegrity>();
             Func<string, string, List<string>> open = (kind, key) =>
             {
-                Ui.Run(() => { form.cboKind.Text = kind; form.txtKey.Text = key; });
+                Ui.Run(() => { form.cmbKind.Text = kind; form.txtKey.Text = key; });
                 return Click(form, "Open");
             };
 

@@ -10,7 +10,7 @@ namespace MelvinixCore.Classes
     /// One user's mail (dbo.MailInbox), newest first. Selecting a message shows it and marks it
     /// read.
     /// </summary>
-    public class frmMailInbox : XtraForm
+    public partial class frmMailInbox : XtraForm
     {
         class MailRow
         {
@@ -24,35 +24,18 @@ namespace MelvinixCore.Classes
 
         readonly string user;
         bool loading;
-        public DataGridView grdMail = new DataGridView
-        {
-            Dock = DockStyle.Fill,
-            ReadOnly = true,
-            AllowUserToAddRows = false,
-            RowHeadersVisible = false,
-            MultiSelect = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect
-        };
-        public TextBox txtBody = new TextBox { Dock = DockStyle.Bottom, Height = 120, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
 
         /// <summary>Raised when a message is marked read and when the inbox closes.</summary>
         public event EventHandler MailChanged;
 
         public frmMailInbox(string user)
         {
+            InitializeComponent();
             this.user = user;
             Text = "Mail Inbox - " + user;
-            Width = 640;
-            Height = 420;
-            Controls.Add(grdMail);
-            Controls.Add(txtBody);
-            Load += (s, e) => LoadMail();
-            grdMail.SelectionChanged += grdMail_SelectionChanged;
-            FormClosed += (s, e) => MailChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        private void LoadMail()
+        private void frmMailInbox_Load(object sender, EventArgs e)
         {
             // Binding selects the first row; that is not the user reading it.
             loading = true;
@@ -60,10 +43,13 @@ namespace MelvinixCore.Classes
             {
                 grdMail.DataSource = db.ExecuteQuery<MailRow>("SELECT ID, Received, Sender, Subject, Body, IsRead FROM MailInbox WHERE UserName = {0} ORDER BY Received DESC", user).ToList();
             }
-            grdMail.Columns["ID"].Visible = false;
-            grdMail.Columns["Body"].Visible = false;
             grdMail.ClearSelection();
             loading = false;
+        }
+
+        private void frmMailInbox_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            MailChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void grdMail_SelectionChanged(object sender, EventArgs e)
@@ -73,7 +59,7 @@ namespace MelvinixCore.Classes
             {
                 return;
             }
-            txtBody.Text = row.Body;
+            memBody.Text = row.Body;
             if (!row.IsRead)
             {
                 using (MelvinixDataContext db = new MelvinixDataContext())

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using melvinix;
@@ -11,35 +10,17 @@ namespace MelvinixCore.GeneralUI
     /// Lets the logged-in user choose the default (A4), label and receipt printers for this
     /// workstation (CPU id + till).
     /// </summary>
-    public class frmUserPrinters : DevExpress.XtraEditors.XtraForm
+    public partial class frmUserPrinters : DevExpress.XtraEditors.XtraForm
     {
-        readonly ComboBox cmbDefault = new ComboBox(), cmbLabel = new ComboBox(), cmbReceipt = new ComboBox();
-        readonly Button btnSave = new Button { Text = "Save" }, btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-
         public frmUserPrinters()
         {
-            Text = "User Printers";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(380, 150);
-            int y = 12;
-            foreach (var row in new[] { Tuple.Create("Default printer", cmbDefault), Tuple.Create("Label printer", cmbLabel), Tuple.Create("Receipt printer", cmbReceipt) })
+            InitializeComponent();
+            foreach (string printer in PrinterSettings.InstalledPrinters)
             {
-                Controls.Add(new Label { Text = row.Item1, Location = new Point(12, y + 3), AutoSize = true });
-                row.Item2.SetBounds(120, y, 245, 22);
-                foreach (string printer in PrinterSettings.InstalledPrinters)
-                    row.Item2.Items.Add(printer);
-                Controls.Add(row.Item2);
-                y += 32;
+                cmbDefault.Properties.Items.Add(printer);
+                cmbLabel.Properties.Items.Add(printer);
+                cmbReceipt.Properties.Items.Add(printer);
             }
-            btnSave.SetBounds(200, y + 8, 80, 26);
-            btnCancel.SetBounds(285, y + 8, 80, 26);
-            btnSave.Click += btnSave_Click;
-            Controls.Add(btnSave);
-            Controls.Add(btnCancel);
-            AcceptButton = btnSave;
-            CancelButton = btnCancel;
-            Load += frmUserPrinters_Load;
         }
 
         static string Workstation

@@ -1,28 +1,21 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using melvinix;
 using MelvinixDataLib;
 
 namespace MelvinixCore.UserControls
 {
     /// <summary>Lists the logged-in user's notifications that are not yet viewed, newest first.</summary>
-    public class ctrlNotifications : DevExpress.XtraEditors.XtraUserControl
+    public partial class ctrlNotifications : DevExpress.XtraEditors.XtraUserControl
     {
-        readonly DataGridView grdNotifications = new DataGridView
-        {
-            Dock = DockStyle.Fill,
-            ReadOnly = true,
-            AllowUserToAddRows = false,
-            RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect
-        };
-
         public ctrlNotifications()
         {
-            Controls.Add(grdNotifications);
-            Load += (s, e) => LoadNotifications();
+            InitializeComponent();
+        }
+
+        private void ctrlNotifications_Load(object sender, EventArgs e)
+        {
+            LoadNotifications();
         }
 
         /// <summary>
