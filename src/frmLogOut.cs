@@ -39,7 +39,6 @@ namespace melvinix
                 if (ur.Password == txtbPassword.Text)
                 {
                     LoggedIn = true;
-                    this.Dispose();
                     this.Close();                    
                 }
                 else

@@ -8,6 +8,7 @@ namespace MelvinixDataLib
     public partial class MelvinixDataContext
     {
         readonly HashSet<object> boundTables = new HashSet<object>();
+        readonly List<System.Action> endNewRows = new List<System.Action>();
 
         public Table<MessageClass> MessageClasses
         {
@@ -32,6 +33,16 @@ namespace MelvinixDataLib
         public Table<AccountsPayable> AccountsPayables
         {
             get { return GetTable<AccountsPayable>(); }
+        }
+
+        /// <summary>
+        /// Ends the rows added to the bound lists before they are written, as .NET's BindingSource does when such a
+        /// row is left or saved; otherwise the list would insert a saved row again at the next add or remove.
+        /// </summary>
+        public override void SubmitChanges(ConflictMode failureMode)
+        {
+            endNewRows.ForEach(endNew => endNew());
+            base.SubmitChanges(failureMode);
         }
 
         /// <summary>
@@ -65,6 +76,11 @@ namespace MelvinixDataLib
                         }
                     }
                 };
+                endNewRows.Add(() =>
+                {
+                    added.ForEach(row => ((ICancelAddNew)list).EndNew(list.IndexOf(row)));
+                    added.Clear();
+                });
             }
             return table;
         }

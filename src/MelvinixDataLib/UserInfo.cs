@@ -65,7 +65,8 @@ namespace MelvinixDataLib
         /// <summary>Online when the printer is installed on this PC.</summary>
         public static PrinterState CheckPrinterStatus(string printerName)
         {
-            if (string.IsNullOrEmpty(printerName))
+            // Mono throws, rather than leave the settings invalid, for a printer that is not installed.
+            if (string.IsNullOrEmpty(printerName) || !PrinterSettings.InstalledPrinters.Cast<string>().Contains(printerName))
                 return PrinterState.NotFound;
             PrinterSettings settings = new PrinterSettings { PrinterName = printerName };
             return settings.IsValid ? PrinterState.Online : PrinterState.NotFound;

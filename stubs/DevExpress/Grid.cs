@@ -8,6 +8,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -489,7 +490,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = GridControl;
             if (g == null || cm == null) return;
-            bool suspended = false;
             foreach (DataGridViewRow r in g.Rows)
             {
                 if (r.IsNewRow || r.Index >= cm.Count) continue;
@@ -497,12 +497,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (r.Visible == show) continue;
                 try
                 {
-                    if (!show && r.Index == cm.Position && !suspended) { cm.SuspendBinding(); suspended = true; }
-                    r.Visible = show;
+                    if (!show && r.Index == cm.Position) HidePositionRow(r);
+                    else r.Visible = show;
                 }
                 catch (InvalidOperationException) { }
             }
-            if (suspended) cm.ResumeBinding();
+        }
+
+        static readonly FieldInfo ListPosition = typeof(CurrencyManager).GetField("listposition", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>Mono's grid refuses to hide the row at the list's position (the filter left no row to move to):
+        /// the grid lets go of its current cell and the row is hidden while the position is set aside.</summary>
+        void HidePositionRow(DataGridViewRow r)
+        {
+            int position = cm.Position;
+            GridControl.CurrentCell = null;
+            ListPosition.SetValue(cm, -1);
+            try { r.Visible = false; } finally { ListPosition.SetValue(cm, position); }
         }
 
         /// <summary>Handles of the selected rows (the focused row when nothing is selected).</summary>

@@ -75,7 +75,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
 namespace DevExpress.XtraEditors.Repository
 {
-    /// <summary>An editor's settings. ReadOnly is applied to the editor that owns them.</summary>
+    /// <summary>An editor's settings. ReadOnly (and a text editor's PasswordChar) is applied to the editor that owns them.</summary>
     public class RepositoryItem : Component, ISupportInitialize
     {
         bool readOnly;
@@ -109,8 +109,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        char passwordChar;
         public MaskProperties Mask { get; } = new MaskProperties();
-        public char PasswordChar { get; set; }
+        public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit { }

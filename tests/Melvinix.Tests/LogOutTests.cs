@@ -1,5 +1,6 @@
-// Issue 12: the log-out dialog (frmLogOut) re-authenticates the signed-in user, opened as the main window's
-// inactivity hook would open it: modal, and LoggedIn read afterwards.
+// The log-out dialog (frmLogOut) re-authenticates the signed-in user, opened as the main window's
+// inactivity hook would open it: modal over its owner, and LoggedIn read afterwards.
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -30,16 +31,23 @@ namespace Melvinix.Tests
         {
             bool loggedIn = false;
             string user = null;
-            var shown = Ui.Handle(() => { var dlg = new frmLogOut(); dlg.ShowDialog(); loggedIn = dlg.LoggedIn; }, f =>
+            char shownAs = ' ';
+            var owner = Ui.Run(() => { var o = new Form(); o.Show(); return o; });
+            var shown = Ui.Handle(() => { using (var dlg = new frmLogOut()) { dlg.ShowDialog(owner); loggedIn = dlg.LoggedIn; } }, f =>
             {
                 user = Field<TextEdit>(f, "txtUserName").Text;
+                shownAs = Ui.All<TextBox>(Field<TextEdit>(f, "txtbPassword")).Single().PasswordChar;
                 Field<TextEdit>(f, "txtbPassword").Text = "admin";
                 Enter(Field<TextEdit>(f, "txtbPassword"));
             });
 
             Assert.Equal(new[] { "System Logged Out" }, shown);
             Assert.Equal("ADMIN", user);
+            Assert.Equal('●', shownAs);
             Assert.True(loggedIn);
+            // the window it locked is usable again
+            Assert.True(Ui.Run(() => owner.Enabled));
+            Ui.Run(() => owner.Close());
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Message Configuration (frmMessageConfig, issue 10) against the SQL Server stand-in: message types, sub types
+// Message Configuration (frmMessageConfig) against the SQL Server stand-in: message types, sub types
 // and default messages edited in the form's grids and editors, saved by its Save button.
 using System;
 using System.Collections.Generic;
@@ -14,12 +14,12 @@ using Xunit;
 
 namespace Melvinix.Tests
 {
-    /// <summary>Types Sales (Quote, Invoice, Receipt), Service (Booking, Reminder) and Old (Old A, Old B), and one message.</summary>
+    /// <summary>Types Sales (Quote, Invoice, Receipt), Service (Booking, Reminder), Old (Old A, Old B) and Notices (none), and one message.</summary>
     public class MessageConfigData : Database
     {
         public MessageConfigData()
         {
-            Execute("INSERT INTO dbo.MessageClass (MessageClass) VALUES ('Sales'), ('Service'), ('Old')");
+            Execute("INSERT INTO dbo.MessageClass (MessageClass) VALUES ('Sales'), ('Service'), ('Old'), ('Notices')");
             Execute("INSERT INTO dbo.MessageClassBridge (MessageClassID, MessageSubClass) VALUES (1, 'Quote'), (1, 'Invoice'), (1, 'Receipt'), "
                 + "(2, 'Booking'), (2, 'Reminder'), (3, 'Old A'), (3, 'Old B')");
             Execute("INSERT INTO dbo.DefaultMessage (MessageDescription, MessageClass, MessageSubClass, Message, SMS, EMAIL) VALUES ('Quote ready', 1, 1, 'Your quote is ready.', 1, 0)");
@@ -87,6 +87,11 @@ namespace Melvinix.Tests
         [Fact]
         public void Focusing_a_type_shows_only_its_sub_types()
         {
+            // a sub type focused under Sales leaves with Sales, also for a type that has no sub types yet
+            FocusType("Sales");
+            Ui.ClickCell(SubTypes, 1, SubTypes.Columns["MessageSubClass"]);
+            FocusType("Notices");
+            Assert.Empty(SubTypeNames());
             FocusType("Service");
 
             Assert.Equal("Sub types of Service", Ui.Run(() => Get<Control>("lblSubTypes").Text));
@@ -181,6 +186,16 @@ namespace Melvinix.Tests
             Assert.Equal(new[] { "Saved." }, Save());
             Assert.Equal(1, db.Count("DefaultMessage", "MessageDescription = 'Service due' AND MessageClass = {0} AND MessageSubClass = {1} "
                 + "AND Message = 'Your service is due.' AND SMS = 1 AND EMAIL = 0", TypeId("Service"), SubTypeId("Reminder")));
+
+            // the saved message is not inserted again by the next message
+            Ui.Click(form, "New message");
+            Edit("txtDescription", "Booking confirmed");
+            Edit("lkType", TypeId("Service"));
+            Edit("lkSubType", SubTypeId("Booking"));
+            Edit("memMessage", "Your booking is confirmed.");
+            Assert.Equal(new[] { "Saved." }, Save());
+            Assert.Equal(1, db.Count("DefaultMessage", "MessageDescription = 'Booking confirmed'"));
+            Assert.Equal(1, db.Count("DefaultMessage", "MessageDescription = 'Service due'"));
         }
 
         [Fact]
