@@ -210,8 +210,9 @@ namespace melvinix
             // Offered only when the register or the serial flags show a dispatch while the row is
             // still not typed DISPATCHED and is not on hand.
             btnChangeDispatched.Enabled = objectType != "DISPATCHED" && (farDisp || dispatched) && !onHand;
-            // Enabled while the serial is not yet verified in the configured verify period.
-            btnVerifyFA.Enabled = !MelvinixDataLib.FirearmsDL.IsFAVerified(_serNumber, MelvinixDataLib.FirearmsDL.GetFAVerifyPeriod());
+            // Enabled exactly when IsFAVerified returns true for this serial and the configured
+            // verify period.
+            btnVerifyFA.Enabled = MelvinixDataLib.FirearmsDL.IsFAVerified(_serNumber, MelvinixDataLib.FirearmsDL.GetFAVerifyPeriod());
 
             // A serial on an invoice can be re-coded only while that invoice is open. This
             // overrides the rule above, so an invoice row's on-hand and dispatch flags have no

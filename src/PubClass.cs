@@ -26,21 +26,25 @@ namespace melvinix
 
         // User rights: set by melvinix.Classes.Users.GetUserRights from the user's rights groups;
         // each name is a RightName of dbo.UserGroupRights.
-        public static bool AccountOverride, Accounting, AdvancedInventory, AllowAccountJournals, AllowBankTransferPayments, AllowCustBlock;
-        public static bool AllowInvoiceCancel, AllowJobcardDispatchToGunSmith, AllowLateLoyaltyDiscount, AllowSalesPersonChange, AskMelvinix, AskMelvinixTeach;
-        public static bool CancelBackOrder, CancelCCV, CancelGRV, CancelIBT, CancelPurchaseOrder, CancelTransferRequest;
-        public static bool CashUp, ChangeDatabaseLocation, ChangeInvoiceDate, CompanyInformation, ConsignmentStockAdjust, CreditNote;
-        public static bool CustomerAccountInfo, CustomerLegal, CustomerMaintenance, CustomerMaster, CustomerStatus, FACAccess;
-        public static bool GRVAmend, GRVEditCostPrice, GRVNew, IBTIn, IBTOut, ImportCostAdjust;
-        public static bool InvMerchandiser, InventoryAmendCostPrice, InventoryChangeSellingPrice, InventoryDelete, InventoryMaintenance, InventoryStockAdjustment;
-        public static bool InvoiceAmend, InvoiceDiscount, InvoiceNew, InvoicePriceOverride, IsMaster, IsSupervisor;
-        public static bool JobCardsAmendJobCard, JobCardsAssignJobToTech, JobCardsChangeBillingType, JobCardsInvoice, JobCardsIssuePartsToJob, JobCardsJobCardMaster;
-        public static bool JobCardsNewJobCard, JobCardsQuotation, JobCardsTechnicianOverride, Jobcard, LabelPrinting, LegalyArmed;
-        public static bool MaintainWarehouse, MaintenanceFaultCode, MaintenanceGeographicalLocation, MaintenanceInventoryGroup, MaintenanceJobStatus, MaintenancePriceCategory;
-        public static bool MaintenanceProductType, POSUser, POSUserOnly, Payment, PaymentCashUp, PaymentOverride;
-        public static bool ProductMaintenance, Production, PurchaseOrderAmend, PurchaseOrderNew, RefundCreditNote, RefundPayment;
-        public static bool Salesman, Stocktake, StocktakeFinalise, SupplierAccountInfo, SupplierDelete, SupplierMaintenance;
-        public static bool SupplierPayments, SupplierStatus, SystemConfig, SystemMaintenance, TaskSupervisor, TillPayOut;
-        public static bool Training, UserMaintenance, WarehouseTransfer, YearEnd;
+        [UserRight] public static bool AccountOverride, Accounting, AdvancedInventory, AllowAccountJournals, AllowBankTransferPayments, AllowCustBlock;
+        [UserRight] public static bool AllowInvoiceCancel, AllowJobcardDispatchToGunSmith, AllowLateLoyaltyDiscount, AllowSalesPersonChange, AskMelvinix, AskMelvinixTeach;
+        [UserRight] public static bool CancelBackOrder, CancelCCV, CancelGRV, CancelIBT, CancelPurchaseOrder, CancelTransferRequest;
+        [UserRight] public static bool CashUp, ChangeDatabaseLocation, ChangeInvoiceDate, CompanyInformation, ConsignmentStockAdjust, CreditNote;
+        [UserRight] public static bool CustomerAccountInfo, CustomerLegal, CustomerMaintenance, CustomerMaster, CustomerStatus, FACAccess;
+        [UserRight] public static bool GRVAmend, GRVEditCostPrice, GRVNew, IBTIn, IBTOut, ImportCostAdjust;
+        [UserRight] public static bool InvMerchandiser, InventoryAmendCostPrice, InventoryChangeSellingPrice, InventoryDelete, InventoryMaintenance, InventoryStockAdjustment;
+        [UserRight] public static bool InvoiceAmend, InvoiceDiscount, InvoiceNew, InvoicePriceOverride, IsMaster, IsSupervisor;
+        [UserRight] public static bool JobCardsAmendJobCard, JobCardsAssignJobToTech, JobCardsChangeBillingType, JobCardsInvoice, JobCardsIssuePartsToJob, JobCardsJobCardMaster;
+        [UserRight] public static bool JobCardsNewJobCard, JobCardsQuotation, JobCardsTechnicianOverride, Jobcard, LabelPrinting, LegalyArmed;
+        [UserRight] public static bool MaintainWarehouse, MaintenanceFaultCode, MaintenanceGeographicalLocation, MaintenanceInventoryGroup, MaintenanceJobStatus, MaintenancePriceCategory;
+        [UserRight] public static bool MaintenanceProductType, POSUser, POSUserOnly, Payment, PaymentCashUp, PaymentOverride;
+        [UserRight] public static bool ProductMaintenance, Production, PurchaseOrderAmend, PurchaseOrderNew, RefundCreditNote, RefundPayment;
+        [UserRight] public static bool Salesman, Stocktake, StocktakeFinalise, SupplierAccountInfo, SupplierDelete, SupplierMaintenance;
+        [UserRight] public static bool SupplierPayments, SupplierStatus, SystemConfig, SystemMaintenance, TaskSupervisor, TillPayOut;
+        [UserRight] public static bool Training, UserMaintenance, WarehouseTransfer, YearEnd;
     }
+
+    /// <summary>Marks the PubClass fields that are user rights: the only ones a rights row may set.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Field)]
+    public class UserRightAttribute : System.Attribute { }
 }

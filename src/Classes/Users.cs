@@ -24,7 +24,7 @@ namespace melvinix.Classes
                 foreach (string right in rights)
                 {
                     FieldInfo field = typeof(PubClass).GetField(right, BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase);
-                    if (field != null && field.FieldType == typeof(bool))
+                    if (field != null && field.FieldType == typeof(bool) && field.IsDefined(typeof(UserRightAttribute), false))
                         field.SetValue(null, granted.Contains(right));
                 }
             }

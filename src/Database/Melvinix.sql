@@ -1,5 +1,5 @@
 -- Melvinix database: the tables, views and columns the program's queries use, and the seed rows a
--- first start needs. Helpers append their tables below; keep one CREATE per table.
+-- first start needs.
 
 -- The company's own settings, one row.
 CREATE TABLE dbo.Parameters (

@@ -21,12 +21,15 @@ namespace MelvinixDataLib
             return DateTime.Now.ToString("yyyy-MM", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Whether the serial has been verified in the period.</summary>
+        /// <summary>
+        /// Whether the serial is still to be verified in the period: true while it has no verification there, so the
+        /// firearm check offers Verify (and turns it off once it has verified).
+        /// </summary>
         public static bool IsFAVerified(string serialNumber, string period)
         {
             using (MelvinixDataContext db = new MelvinixDataContext())
             {
-                return db.ExecuteQuery<int>("SELECT COUNT(*) FROM FAVerifyHistory WHERE SerialNumber = {0} AND Period = {1}", serialNumber, period).Single() > 0;
+                return db.ExecuteQuery<int>("SELECT COUNT(*) FROM FAVerifyHistory WHERE SerialNumber = {0} AND Period = {1}", serialNumber, period).Single() == 0;
             }
         }
 

@@ -15,8 +15,8 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemVisibility { Always, Never, OnlyInRuntime }
+    public enum BarItemLinkAlignment { Default, Right }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -263,15 +263,16 @@ namespace DevExpress.XtraBars
     }
 }
 
+// Only a using line names this namespace; its one type keeps it in the assembly.
 namespace DevExpress.XtraBars.Docking
 {
-    public class DockManager : Component { }
+    public class DockManager { }
 }
 
 namespace DevExpress.XtraBars.Alerter
 {
-    public enum AlertFormLocation { TopLeft, TopRight, BottomLeft, BottomRight }
-    public enum AlertFormShowingEffect { FadeIn, SlideHorizontal, SlideVertical, MoveHorizontal, MoveVertical }
+    public enum AlertFormLocation { TopLeft, TopRight, BottomRight }
+    public enum AlertFormShowingEffect { FadeIn, MoveVertical }
 
     public class AlertInfo
     {

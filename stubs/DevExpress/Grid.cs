@@ -24,7 +24,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
         BaseView mainView;
 
         public GridControl()
@@ -103,7 +102,6 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Column.DataPropertyName = fieldName; Column.HeaderText = Caption; } }
         public string Caption { get { return caption ?? fieldName; } set { caption = value; Column.HeaderText = Caption; } }
@@ -124,7 +122,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -323,7 +321,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Number of data rows that pass the filter.</summary>
         public int DataRowCount => Shown.Count;
-        public int RowCount => DataRowCount;
 
         public int FocusedRowHandle
         {
@@ -525,14 +522,12 @@ namespace DevExpress.XtraGrid.Views.Base
             return rows.Length == 0 && FocusedRowHandle >= 0 ? new[] { FocusedRowHandle } : rows;
         }
 
-        public void SelectRow(int rowHandle) { int i = ToIndex(rowHandle); if (i >= 0 && i < GridControl.Rows.Count) GridControl.Rows[i].Selected = true; }
-        public void ClearSelection() { GridControl?.ClearSelection(); }
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum NewItemRowPosition { None, Bottom }
 
     public class InitNewRowEventArgs : EventArgs
     {
@@ -558,7 +553,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get { return autoWidth; } set { Set(ref autoWidth, value); } }
         public bool ShowGroupPanel { get { return showGroupPanel; } set { Set(ref showGroupPanel, value); } }
         public bool ShowFooter { get { return showFooter; } set { Set(ref showFooter, value); } }
-        public bool ShowIndicator { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public NewItemRowPosition NewItemRowPosition { get { return newItemRow; } set { Set(ref newItemRow, value); } }
     }

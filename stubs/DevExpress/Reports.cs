@@ -96,7 +96,6 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public DXMargins Margins { get; set; }
         public DXPaperKind PaperKind { get; set; }
-        public bool Landscape { get; set; }
         public BandCollection Bands { get; } = new BandCollection();
 
         /// <summary>The report as lines of text: header, one block per data row, footer.</summary>

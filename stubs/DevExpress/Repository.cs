@@ -13,11 +13,11 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Undo, Redo, Delete, Search, Clear, Separator, Combo, DropDown, Ellipsis, SpinUp, SpinDown }
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10 }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public enum BorderStyles { Default, NoBorder }
+    public enum ButtonPredefines { Glyph, Combo }
+    public enum CheckStyles { Standard, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9 }
+    public enum PictureSizeMode { Clip, Stretch, Squeeze }
+    public enum CameraMenuItemVisibility { Auto }
 
     public class EditorButton
     {
@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, Numeric }
 
     public class MaskProperties
     {
@@ -117,7 +117,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit { }
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
     public class RepositoryItemFontEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {

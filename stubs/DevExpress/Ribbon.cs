@@ -12,8 +12,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonVisibility { Auto, Visible, Hidden }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+    public enum RibbonVisibility { Auto, Visible }
+    public enum ShowPageHeadersMode { Default, Show }
 
     public class RibbonForm : XtraForm
     {

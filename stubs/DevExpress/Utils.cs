@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HKeyPrefix { Default, None, Show, Hide }
-    public enum ContextAnimationType { None, OpacityAnimation, AnimateShowing, OutAnimation }
+    public enum DefaultBoolean { True, False }
+    public enum HorzAlignment { Default, Near, Far }
+    public enum FormatType { None, Numeric, DateTime }
+    public enum HKeyPrefix { Default, None }
+    public enum ContextAnimationType { None, AnimateShowing }
 
     public struct PointFloat
     {
@@ -28,7 +28,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
-        public bool UseBorderColor { get; set; }
     }
 
     public class TextOptions
@@ -44,7 +43,6 @@ namespace DevExpress.Utils
         public FontStyle FontStyleDelta { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
-        public Color BorderColor { get; set; }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
@@ -102,10 +100,12 @@ namespace DevExpress.Utils.Svg
     }
 }
 
-namespace DevExpress.Utils.Controls
-{
-    public interface IXtraResizableControl { }
-}
+// Namespaces that the program's using lines name and nothing else uses: a namespace exists in an assembly only
+// through a type of its own.
+namespace DevExpress.Utils.Controls { public interface IXtraResizableControl { } }
+namespace DevExpress.Skins { public static class SkinManager { } }
+namespace DevExpress.UserSkins { public static class BonusSkins { } }
+namespace DevExpress.XtraPrintingLinks { public class CompositeLink { } }
 
 namespace DevExpress.Images
 {
@@ -142,17 +142,15 @@ namespace DevExpress.LookAndFeel
     }
 }
 
-namespace DevExpress.Skins { public static class SkinManager { public static void EnableFormSkins() { } } }
-namespace DevExpress.UserSkins { public static class BonusSkins { public static void Register() { } } }
 
 namespace DevExpress.Data
 {
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { Sum }
 }
 
 namespace DevExpress.Drawing
 {
-    [Flags] public enum DXFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4, Strikeout = 8 }
+    [Flags] public enum DXFontStyle { Regular = 0, Bold = 1 }
 
     public class DXFont
     {
@@ -173,8 +171,6 @@ namespace DevExpress.Drawing.Printing { public enum DXPaperKind { Letter = 1, A4
 
 namespace DevExpress.XtraPrinting
 {
-    [Flags] public enum BorderSide { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, All = 15 }
-    public enum TextAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+    [Flags] public enum BorderSide { None = 0, Top = 2, Bottom = 8 }
+    public enum TextAlignment { TopLeft, MiddleRight }
 }
-
-namespace DevExpress.XtraPrintingLinks { public class CompositeLink { } }

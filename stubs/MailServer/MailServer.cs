@@ -1,7 +1,7 @@
 // Stand-in for the users' POP3 mail server (ReceiveMail.FetchForUser fetches from it).
 // MailServerStandIn.exe --port P --dir DIR listens on 127.0.0.1:P. Each mailbox is a folder DIR/<login>
 // holding one .eml file per message and, optionally, a file "password" that the login must match.
-// It answers USER, PASS, STAT, RETR, DELE, NOOP and QUIT; messages marked by DELE are removed at QUIT.
+// It answers USER, PASS, STAT, RETR, DELE and QUIT; messages marked by DELE are removed at QUIT.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -80,10 +80,6 @@ namespace MailServer
                         }
                         writer.WriteLine("+OK bye");
                         return;
-                    }
-                    else if (command == "NOOP")
-                    {
-                        writer.WriteLine("+OK");
                     }
                     else if (command == "USER")
                     {

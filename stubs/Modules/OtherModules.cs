@@ -209,3 +209,18 @@ namespace MelvinixJobCards
         public string JobNumber { get; set; }
     }
 }
+
+namespace MelvinixAI
+{
+    /// <summary>The "Ask Ben" assistant (a web service of its own module): shows whether the user may ask and teach it.</summary>
+    public class frmAskMelvinix : ModuleWindow
+    {
+        public bool Ask { get; set; }
+        public bool Teach { get; set; }
+
+        public static void ShowAskMelvinix(bool ask, bool teach)
+        {
+            new frmAskMelvinix { Ask = ask, Teach = teach }.Show();
+        }
+    }
+}

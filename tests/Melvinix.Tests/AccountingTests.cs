@@ -1,4 +1,4 @@
-// Issue 8: the accounting integration. The main window's rights step connects to the accounting
+// The accounting integration. The main window's rights step connects to the accounting
 // package (its stand-in, started here on a free port with a bookset "test" of its own) and the
 // processing strip posts the program's documents to it under the shared processing lock.
 using System;

@@ -1,4 +1,4 @@
-// Issue 9: the firearm check (FrmInventoryFaCheck, opened as Configuration > System Integrity > "Firearm"
+// The firearm check (FrmInventoryFaCheck, opened as Configuration > System Integrity > "Firearm"
 // opens it) and its dialogs frmSerialHistory, FrmChangeItemCode and frmFAChangeLocation. Each test adds its
 // own item with three serials: 1 in stock, 2 on an open invoice, 3 sold on a closed invoice and dispatched in
 // the firearm register but not yet in the serial record.

@@ -1,4 +1,4 @@
-// Import costs (frmImportCost with rptImportCost) and supplier invoice info (frmSupplierJSInvInfo), issue 11,
+// Import costs (frmImportCost with rptImportCost) and supplier invoice info (frmSupplierJSInvInfo),
 // against the SQL Server stand-in. Both are opened as their callers (the GRV and supplier screens) would:
 // public fields set, then shown.
 using System;

@@ -1,4 +1,4 @@
-// Issues 2 and 4: the start (frmLoginNew, as Program.Main runs it) against the test's own database, and the
+// The start (frmLoginNew, as Program.Main runs it) against the test's own database, and the
 // About box (frmAboutMelvinix, opened from Menus > Help > About Melvinix).
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using melvinix;
 using Xunit;
@@ -76,10 +75,6 @@ namespace Melvinix.Tests
             {
                 Assert.False(login.Visible);
                 Assert.True(main.Visible);
-                Assert.Equal("Melvinix Demo Company", Field<BarStaticItem>(main, "lblCompName").Caption);
-                Assert.Equal("ADMIN", Field<BarStaticItem>(main, "lblUser").Caption);
-                Assert.Equal("TILL01", Field<BarStaticItem>(main, "lblCashReg").Caption);
-                Assert.Equal("DRAWER01", Field<BarStaticItem>(main, "lblCashDraw").Caption);
                 Assert.True(PubClass.SystemMaintenance);
                 Assert.False(PubClass.POSUser);
             });

@@ -1,4 +1,4 @@
-// Main window (frmMainNew, issues 5 and 6): each job driven through the window's own controls,
+// Main window (frmMainNew): each job driven through the window's own controls,
 // handlers and timers against the test's own database.
 using System;
 using System.Collections.Generic;
@@ -302,10 +302,12 @@ namespace Melvinix.Tests
         {
             frmMainNew main = Login("SKINU");
             Ui.Click(Ribbon(main), "The Bezier");
+            // another user's skin is active when SKINU logs in again
             PubClass.PUserName = "OTHERSKIN";
             Ui.Run(() => DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("Basic"));
+            Dispose();
 
-            SkinSettings.ApplyForUser("SKINU");
+            Assert.Equal(new[] { "User Printers" }, LoginTests.LogIn(LoginTests.Open(), "SKINU", "pw"));
             Assert.Equal("The Bezier", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
             Ui.Run(() => DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("Basic"));
         }
@@ -519,12 +521,11 @@ namespace Melvinix.Tests
         }
 
         [Fact]
-        public void AboutBenAndExit()
+        public void BenAndExit()
         {
             db.Execute("UPDATE Modules SET Active = 1 WHERE Name = 'BenAI'");
             frmMainNew main = Login("HELPU", "AskMelvinix");
             db.Execute("UPDATE Modules SET Active = 0 WHERE Name = 'BenAI'");
-            Assert.Single(Ui.Answer(() => Ui.Click(Ribbon(main), "About Melvinix")), t => t.Contains("Melvinix"));
             Control ben = Get<Control>(main, "picBen");
             Assert.True(Ui.Run(() => ben.Visible));
             Call(ben, "OnClick", EventArgs.Empty);

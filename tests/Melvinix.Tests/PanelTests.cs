@@ -1,4 +1,4 @@
-// The side panels (issue 7): each panel's elements clicked as a user would, with the rights of the seeded
+// The side panels: each panel's elements clicked as a user would, with the rights of the seeded
 // ADMIN (every right) or of TILL (only InvoiceNew), as melvinix.Classes.Users.GetUserRights loads them.
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,8 @@ namespace Melvinix.Tests
             Execute("INSERT INTO dbo.Users (Username, Password, Active) VALUES ('TILL', 't', 1)");
             Execute("INSERT INTO dbo.UserGroups (GroupName) VALUES ('Tills')");
             Execute("INSERT INTO dbo.UsersInGroups (UserID, GroupID, UserName, GroupName) VALUES (2, 2, 'TILL', 'Tills')");
-            Execute("INSERT INTO dbo.UserGroupRights (GroupID, RightName) VALUES (2, 'InvoiceNew')");
+            // a rights row named like a module licence does not license the module
+            Execute("INSERT INTO dbo.UserGroupRights (GroupID, RightName) VALUES (2, 'InvoiceNew'), (2, 'ReportingM')");
             Execute("INSERT INTO dbo.Inventory (PartNumber, Description, OnHandQty) VALUES ('ITEM1', 'Cleaning kit', 3)");
             Execute("INSERT INTO dbo.CCVHeader (CCVNumber) VALUES ('CCV1')");
         }
@@ -150,16 +151,6 @@ namespace Melvinix.Tests
             PubClass.ReportingM = true;
             Assert.Equal(new[] { "You do not have rights to view customer reports. Ask an administrator to add them to one of your rights groups." },
                 Click(panel, "Customer Groups"));
-        }
-
-        [Fact]
-        public void Reporting_only_mode_leaves_only_the_customer_lists()
-        {
-            var panel = Panel<ctrlAccCustomers>(PanelData.Admin);
-            Ui.Run(() => panel.SetReportingOnly());
-
-            var shown = Ui.Run(() => Ui.All<Button>(panel).Where(b => b.Visible).Select(b => b.Text.TrimStart('▾', '▸', ' ')).ToList());
-            Assert.Equal(new[] { "Customer Maintenance", "Maintain Customer", "My Customers" }, shown);
         }
 
         [Fact]

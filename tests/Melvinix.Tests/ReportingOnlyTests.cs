@@ -1,4 +1,4 @@
-// Issue 12: reporting-only mode. The test's own database activates the "ReportingOnly" module row; the seeded
+// Reporting-only mode. The test's own database activates the "ReportingOnly" module row; the seeded
 // administrator logs in and ReportingOnlyLock locks the session.
 using System;
 using System.Linq;

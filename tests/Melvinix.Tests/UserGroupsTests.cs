@@ -1,4 +1,4 @@
-// User Groups (frmUserGroups, issue 3) against the SQL Server stand-in: two groups and three logins.
+// User Groups (frmUserGroups) against the SQL Server stand-in: two groups and three logins.
 using System;
 using System.Collections.Generic;
 using System.Linq;
