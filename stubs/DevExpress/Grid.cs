@@ -465,8 +465,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 conditions = Regex.Matches(filter, @"\[(\w+)\]\s*=\s*('(?:[^']|'')*'|[^\s\)]+)")
                     .Cast<Match>().Select(m => new KeyValuePair<string, string>(m.Groups[1].Value, m.Groups[2].Value)).ToList();
                 if (cm == null) Rebind();
-                if (cm != null && cm.Count > 0 && FocusedRowHandle < 0 && DataRowCount > 0) cm.Position = ToIndex(0);
                 ApplyFilter();
+                if (cm != null && cm.Count > 0 && FocusedRowHandle < 0 && DataRowCount > 0) cm.Position = ToIndex(0);
                 RaiseFocused();
             }
         }
@@ -503,12 +503,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         static readonly FieldInfo ListPosition = typeof(CurrencyManager).GetField("listposition", BindingFlags.NonPublic | BindingFlags.Instance);
 
-        /// <summary>Mono's grid refuses to hide the row at the list's position (the filter left no row to move to):
-        /// the grid lets go of its current cell and the row is hidden while the position is set aside.</summary>
+        /// <summary>Mono's grid refuses to hide the row at the list's position: the row is hidden while the position is
+        /// set aside (ActiveFilterString then moves it to the first row shown, if any).</summary>
         void HidePositionRow(DataGridViewRow r)
         {
             int position = cm.Position;
-            GridControl.CurrentCell = null;
             ListPosition.SetValue(cm, -1);
             try { r.Visible = false; } finally { ListPosition.SetValue(cm, position); }
         }

@@ -96,7 +96,13 @@ namespace Melvinix.Tests
 
             Assert.Equal("Sub types of Service", Ui.Run(() => Get<Control>("lblSubTypes").Text));
             Assert.Equal(new[] { "Booking", "Reminder" }, SubTypeNames());
+
+            // the focus moves to the first sub type of the type chosen next
+            Ui.ClickCell(SubTypes, 1, SubTypes.Columns["MessageSubClass"]);
+            FocusType("Sales");
+            Assert.Equal("Quote", Ui.Run(() => ((MessageClassBridge)SubTypes.GetFocusedRow()).MessageSubClass));
         }
+
         [Fact]
         public void A_new_type_and_its_sub_type_are_saved_and_so_is_a_rename()
         {
