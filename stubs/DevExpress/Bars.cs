@@ -263,12 +263,6 @@ namespace DevExpress.XtraBars
     }
 }
 
-// Only a using line names this namespace; its one type keeps it in the assembly.
-namespace DevExpress.XtraBars.Docking
-{
-    public class DockManager { }
-}
-
 namespace DevExpress.XtraBars.Alerter
 {
     public enum AlertFormLocation { TopLeft, TopRight, BottomRight }

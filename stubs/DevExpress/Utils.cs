@@ -106,6 +106,7 @@ namespace DevExpress.Utils.Controls { public interface IXtraResizableControl { }
 namespace DevExpress.Skins { public static class SkinManager { } }
 namespace DevExpress.UserSkins { public static class BonusSkins { } }
 namespace DevExpress.XtraPrintingLinks { public class CompositeLink { } }
+namespace DevExpress.XtraBars.Docking { public class DockManager { } }
 
 namespace DevExpress.Images
 {
