@@ -389,8 +389,21 @@ namespace DevExpress.XtraGrid.Views.Base
             int index = ToIndex(rowHandle);
             if (index < 0) return;
             if (cm.List[index] == newItem) CancelUpdateCurrentRow();
-            else { GridControl?.ClearSelection(); cm.RemoveAt(index); }
+            else
+            {
+                // Mono's grid keeps its current cell on a removed last row: the cell leaves the row first
+                if (GridControl != null) { GridControl.ClearSelection(); GridControl.CurrentCell = null; }
+                cm.RemoveAt(index);
+                ShowFocusedRow();
+            }
             RaiseFocused();
+        }
+
+        /// <summary>The grid's current cell goes to the focused row when it has none and the row is shown.</summary>
+        void ShowFocusedRow()
+        {
+            var g = GridControl;
+            if (g != null && g.CurrentCell == null && FocusedRowHandle >= 0) g.CurrentCell = g.Rows[cm.Position].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
         public bool CloseEditor() { return GridControl == null || GridControl.EndEdit(); }
@@ -467,6 +480,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (cm == null) Rebind();
                 ApplyFilter();
                 if (cm != null && cm.Count > 0 && FocusedRowHandle < 0 && DataRowCount > 0) cm.Position = ToIndex(0);
+                ShowFocusedRow();
                 RaiseFocused();
             }
         }

@@ -158,13 +158,28 @@ namespace Melvinix.Tests
         [Fact]
         public void Remove_sub_type_asks_then_removes_it()
         {
+            // a sub type inside the list: the grid's focus moves on to the next one
             FocusType("Sales");
-            Ui.Run(() => SubTypes.FocusedRowHandle = Enumerable.Range(0, 20).First(h => ((MessageClassBridge)SubTypes.GetRow(h))?.MessageSubClass == "Receipt"));
+            Ui.ClickCell(SubTypes, 1, SubTypes.Columns["MessageSubClass"]);
+            Assert.Equal(new[] { "Remove the sub type Invoice?" }, Ui.Answer(() => Ui.Click(form, "Remove sub type"), DialogResult.Yes));
+            Assert.Equal(0, db.Count("MessageClassBridge", "MessageSubClass = 'Invoice'"));
+            Assert.Equal("Receipt", Ui.Run(() => ((MessageClassBridge)SubTypes.GridControl.CurrentRow.DataBoundItem).MessageSubClass));
 
-            Assert.Equal(new[] { "Remove the sub type Receipt?" }, Ui.Answer(() => Ui.Click(form, "Remove sub type"), DialogResult.Yes));
+            // the only sub type shown, last in the list, then a sub type of another type clicked
+            FocusType("Notices");
+            AddRow(SubTypes, "MessageSubClass", "Statement");
+            Assert.Equal(new[] { "Saved." }, Save());
 
-            Assert.Equal(0, db.Count("MessageClassBridge", "MessageSubClass = 'Receipt'"));
-            Assert.Equal(new[] { "Quote", "Invoice" }, SubTypeNames());
+            Assert.Equal(new[] { "Remove the sub type Statement?" }, Ui.Answer(() => Ui.Click(form, "Remove sub type"), DialogResult.Yes));
+
+            Assert.Equal(0, db.Count("MessageClassBridge", "MessageSubClass = 'Statement'"));
+            Assert.Empty(SubTypeNames());
+
+            // then the type of the sub type now last in the list: the focus shows on that sub type, and a click moves it
+            FocusType(Convert.ToString(db.Scalar("SELECT TOP 1 c.MessageClass FROM dbo.MessageClassBridge b JOIN dbo.MessageClass c ON c.ID = b.MessageClassID ORDER BY b.ID DESC")));
+            Assert.Same(Ui.Run(() => SubTypes.GetRow(1)), Ui.Run(() => SubTypes.GridControl.CurrentRow.DataBoundItem));
+            Ui.ClickCell(SubTypes, 0, SubTypes.Columns["MessageSubClass"]);
+            Assert.Same(Ui.Run(() => SubTypes.GetRow(0)), Ui.Run(() => SubTypes.GetFocusedRow()));
         }
 
         [Fact]
