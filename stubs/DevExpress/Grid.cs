@@ -534,7 +534,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 .Select(r => ToHandle(r.Index)).Where(h => h >= 0).OrderBy(h => h).ToArray();
             return rows.Length == 0 && FocusedRowHandle >= 0 ? new[] { FocusedRowHandle } : rows;
         }
-
     }
 }
 

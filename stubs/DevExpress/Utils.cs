@@ -143,7 +143,6 @@ namespace DevExpress.LookAndFeel
     }
 }
 
-
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum }
