@@ -80,13 +80,14 @@ namespace melvinix
             {
                 // No email program on this PC: put the address and details on the
                 // clipboard so they can be pasted into a webmail tab instead.
+                bool copied = true;
                 try
                 {
                     Clipboard.SetText(SupportEmail + "\r\n\r\n" + GetDetails());
                 }
-                catch (Exception) { }
+                catch (Exception) { copied = false; }
                 XtraMessageBox.Show("No email program is set up on this PC. Write to "
-                    + SupportEmail + " from your webmail; the address and version details are on the clipboard to paste in.",
+                    + SupportEmail + " from your webmail" + (copied ? "; the address and version details are on the clipboard to paste in." : "."),
                     "About Melvinix", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

@@ -112,8 +112,8 @@ namespace melvinix
 
 
                 // Change regional settings to en-GB for valid March/30 2007
-                var regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Control Panel\\International", true);
-                if (regKey != null) regKey.SetValue("sShortDate", "dd/MM/yyyy");
+                using (var regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Control Panel\\International", true))
+                    if (regKey != null) regKey.SetValue("sShortDate", "dd/MM/yyyy");
                 var PDate = DateTime.Now;
                 var culture = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.CurrentCulture.Name);
                 culture.DateTimeFormat.ShortDatePattern = "dd'/'MM'/'yyyy";
@@ -168,7 +168,7 @@ namespace melvinix
                         string str = section.CompanyItems[0].ServerString;
                         string dbNameStr = section.CompanyItems[0].DBName;
                         string str2 = section.CompanyItems[0].URL;
-                        string webData = @"Data Source=" + "192.168.7.244" + ";Initial Catalog=WebData;Persist Security Info=True;User ID=sa;Password=<password>";
+                        string webData = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString;
 
                         if (str2 != String.Empty)
                         {
@@ -238,7 +238,7 @@ namespace melvinix
             PubClass.ServerString = str;
             string dbNameStr = _companyServers[iIdx, 2];
             string str2 = _companyServers[iIdx, 3];
-            string webData = @"Data Source=" + "192.168.7.244" + ";Initial Catalog=WebData;Persist Security Info=True;User ID=sa;Password=<password>";
+            string webData = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString;
 
             if (str2 != "")
             {
@@ -280,6 +280,7 @@ namespace melvinix
             string ACCConn = BuildACCConstring(str, dbNameStr);
             string AccDircon = BuildACCDirectConstring(str, dbNameStr);
             SetConStrings(str, ACCConn, AccDircon, DMSConn);
+            SetConStringsWEB(webData);
             PubClass.CompanyName = cmbCompany.SelectedItem.ToString();
             Cursor.Current = Cursors.Default;
         }

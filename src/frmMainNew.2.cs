@@ -102,9 +102,9 @@ namespace melvinix
             var modulesList = MelvinixDataLib.Security.GetModules();
 
             // Each record is matched by its Name; names not in the switch change nothing. If the
-            // same name appeared twice, the record processed last would win, and Parallel.ForEach
-            // does not fix the processing order.
-            Parallel.ForEach(modulesList, item =>
+            // same name appeared twice, the record later in the list would win. The loop runs on
+            // the UI thread, as it sets ribbon items and picBen.
+            modulesList.ForEach(item =>
             {
                 // An inactive record hides the module's buttons and sets its PubClass flag to
                 // false, so one record both shows and hides.
@@ -341,7 +341,7 @@ namespace melvinix
                     {
                         // Controls are removed from pnlUpdater before AccProcessing is docked into
                         // it.
-                        for (int i = 0; i < this.pnlUpdater.Controls.Count; i++)
+                        for (int i = this.pnlUpdater.Controls.Count - 1; i >= 0; i--)
                         {
                             this.pnlUpdater.Controls.RemoveAt(i);
                         }
@@ -678,7 +678,7 @@ namespace melvinix
         {
             // Controls are removed from pnlControls before the transactions control is docked to
             // fill it. The other panel buttons below repeat this pattern with their own controls.
-            for (int i = 0; i < this.pnlControls.Controls.Count; i++)
+            for (int i = this.pnlControls.Controls.Count - 1; i >= 0; i--)
             {
                 this.pnlControls.Controls.RemoveAt(i);
             }
@@ -689,7 +689,7 @@ namespace melvinix
 
         private void bbtnCustomers_ItemClick(object sender, ItemClickEventArgs e)
         {
-            for (int i = 0; i < this.pnlControls.Controls.Count; i++)
+            for (int i = this.pnlControls.Controls.Count - 1; i >= 0; i--)
             {
                 this.pnlControls.Controls.RemoveAt(i);
             }
@@ -707,7 +707,7 @@ namespace melvinix
 
         private void bbtnSuppliers_ItemClick(object sender, ItemClickEventArgs e)
         {
-            for (int i = 0; i < this.pnlControls.Controls.Count; i++)
+            for (int i = this.pnlControls.Controls.Count - 1; i >= 0; i--)
             {
                 this.pnlControls.Controls.RemoveAt(i);
             }
@@ -722,7 +722,7 @@ namespace melvinix
 
         private void bbtnInventory_ItemClick(object sender, ItemClickEventArgs e)
         {
-            for (int i = 0; i < this.pnlControls.Controls.Count; i++)
+            for (int i = this.pnlControls.Controls.Count - 1; i >= 0; i--)
             {
                 this.pnlControls.Controls.RemoveAt(i);
             }

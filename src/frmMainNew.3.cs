@@ -79,7 +79,7 @@ namespace melvinix
     /// </summary>
     private void bbtnMaintenance_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      for (int i = 0; i < pnlControls.Controls.Count; ++i)
+      for (int i = pnlControls.Controls.Count - 1; i >= 0; --i)
       {
         pnlControls.Controls.RemoveAt(i);
       }
@@ -104,7 +104,7 @@ namespace melvinix
     /// </summary>
     private void bbtnConfiguration_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      for (int i = 0; i < pnlControls.Controls.Count; ++i)
+      for (int i = pnlControls.Controls.Count - 1; i >= 0; --i)
       {
         pnlControls.Controls.RemoveAt(i);
       }
@@ -772,13 +772,16 @@ namespace melvinix
 
     /// <summary>
     /// Runs on the UI thread after the worker finishes, so the lists written on the pool thread are
-    /// read here. The alert appears only if at least one list has items, and it lists invoices,
-    /// backorders, quotes and purchase orders in that order; for example, 2 invoices and 1 quote
-    /// show as 2, 0, 1 and 0. timerNotify is re-enabled only on this path, so the next poll always
-    /// follows an alert that was shown.
+    /// read here. The alert appears only if the worker loaded the lists and at least one has items,
+    /// and it lists invoices, backorders, quotes and purchase orders in that order; for example, 2
+    /// invoices and 1 quote show as 2, 0, 1 and 0. timerNotify is re-enabled after every run, so
+    /// polling goes on until the window is disposed.
     /// </summary>
     private void bgwAlertNotifications_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (IsDisposed) return;
+      timerNotify.Enabled = true;
+      if (e.Cancelled || e.Error != null) return;
       if (OpenInvList.Count > 0 || OpenPurchOrderList.Count > 0 || OpenBackOrderList.Count > 0 || OpenQList.Count > 0)
       {
         AlertInfo info = new AlertInfo(PubClass.PUserName.ToUpper() + "\r\nAttention Required",
@@ -787,7 +790,6 @@ namespace melvinix
             " - Unaccepted Quotes\r\n" + OpenPurchOrderList.Count.ToString() + " - Open Purchase Orders",
             Properties.Resources.business_user_info);
         alertCNotifications.Show(this.Owner, info);
-        timerNotify.Enabled = true;
       }
     }
 

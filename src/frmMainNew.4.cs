@@ -192,7 +192,8 @@ namespace melvinix
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The counts go in this order: new, awaiting reply, closed. This reads the lists
-            // assigned by LoadD, so they must not be null when the worker completes.
+            // assigned by LoadD, so nothing is shown when the worker was cancelled or failed.
+            if (e.Cancelled || e.Error != null) return;
             TaskMailPanel.ShowTasks(btnTasks, BothNewLists.Count(), BothLists.Count(), BothClosedList.Count());
 
             RefreshMailCount();

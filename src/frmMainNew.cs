@@ -348,7 +348,7 @@ namespace melvinix
             // Show First tab on load
 
             TransACC = new ctrlAccTransactions();
-            for (int i = 0; i < this.pnlControls.Controls.Count; i++)
+            for (int i = this.pnlControls.Controls.Count - 1; i >= 0; i--)
                 this.pnlControls.Controls.RemoveAt(i);
             TransACC.Dock = DockStyle.Fill;
             // Reporting-only users get no transactions panel, so pnlControls stays empty for them.
@@ -358,7 +358,7 @@ namespace melvinix
             }
 
             notifications = new MelvinixCore.UserControls.ctrlNotifications();
-            for (int i = 0; i < this.pnlNotifications.Controls.Count; i++)
+            for (int i = this.pnlNotifications.Controls.Count - 1; i >= 0; i--)
                 this.pnlNotifications.Controls.RemoveAt(i);
             notifications.Dock = DockStyle.Fill;
             pnlNotifications.Controls.Add(notifications);
@@ -384,11 +384,13 @@ namespace melvinix
             }
 
             // Till users leave the main window hidden and go straight into ShowPOS. What happens
-            // next depends on whether they are till-only.
+            // next depends on whether they are till-only: their main window is disposed, so it
+            // starts no timers, tasks or checks.
             if (PubClass.POSUser)
             {
                 Visible = false;
                 ShowPOS();
+                if (PubClass.POSUserOnly) return;
             }
 
             TaskTimer.Enabled = true;

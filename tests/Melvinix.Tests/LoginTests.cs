@@ -64,6 +64,11 @@ namespace Melvinix.Tests
                 Assert.Equal("Melvinix Demo Company", Field<TextEdit>(login, "txtCompanyName").Text);
                 Assert.Equal("ADMIN", Field<TextEdit>(login, "txtUserName").Text);
             });
+            // The web data connection string is the configured one.
+            var config = new XmlDocument();
+            config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            Assert.Equal(ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString,
+                config.SelectSingleNode("//connectionStrings/add[@name='melvinix.Properties.Settings.WebDataConnectionString']/@connectionString").Value);
 
             // A first start on this workstation asks for the user's printers.
             Assert.Equal(new[] { "User Printers" }, LogIn(login, "ADMIN", "admin"));
@@ -145,7 +150,7 @@ namespace Melvinix.Tests
             var companies = ((CompanyNameConfigSection)ConfigurationManager.GetSection("Companies")).CompanyItems;
             string second = "Data Source=127.0.0.1,14331;Initial Catalog=Second;Persist Security Info=True;User ID=sa;Password=melvinix";
             Unlock(companies);
-            Invoke(companies, "BaseAdd", new CompanyConfigElement { CompName = "Second Company", ServerString = second, DBName = "Second" });
+            Invoke(companies, "BaseAdd", new CompanyConfigElement { CompName = "Second Company", ServerString = second, DBName = "Second", URL = "localhost" });
             try
             {
                 frmLoginNew login = Open();
@@ -160,6 +165,8 @@ namespace Melvinix.Tests
                 Func<string, string> app = key => doc.SelectSingleNode("//appSettings/add[@key='" + key + "']/@value").Value;
                 Assert.Equal(second, conn("NewDataSQLConnectionString"));
                 Assert.Equal("Data Source=127.0.0.1,14331;Initial Catalog=FDMFiles;Persist Security Info=True;User ID=sa;Password=melvinix", conn("MelvinixDMSConnectionString"));
+                // The company's URL resolves to the web data server.
+                Assert.Equal("Data Source=127.0.0.1;Initial Catalog=WebData;Persist Security Info=True;User ID=sa;Password=melvinix", conn("WebDataConnectionString"));
                 Assert.Equal("ip=127.0.0.1;port=5000;user=admin;password=admin;bookset=Second;host=", app("AccConnection"));
                 Assert.StartsWith("Server=127.0.0.1;", app("AccDirectConnection"));
                 Assert.EndsWith(";Database=Second", app("AccDirectConnection"));

@@ -144,6 +144,12 @@ namespace Melvinix.Tests
 
             Assert.NotNull(Ui.Find<MelvinixTasksN.frmTaskList>());
             Assert.False(Get<Timer>(main, "TaskTimer").Enabled);
+
+            // A first load that failed leaves the button as it was.
+            frmMainNew failed = Ui.Run(() => new frmMainNew());
+            Call(failed, "bgwLoad_RunWorkerCompleted", null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, new InvalidOperationException(), false));
+            Assert.Equal("Tasks", Ui.Run(() => Get<SimpleButton>(failed, "btnTasks").Text));
+            Ui.Run(failed.Dispose);
         }
 
         [Fact]
@@ -153,6 +159,8 @@ namespace Melvinix.Tests
             WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>(none, "bgwAlertNotifications").IsBusy);
             Ui.Pump(200);
             Assert.Empty(none.alertCNotifications.AlertFormList);
+            // With nothing open, the next poll is still due.
+            Assert.True(Get<Timer>(none, "timerNotify").Enabled);
 
             db.Execute("INSERT INTO InvoiceHeader (InvoiceNumber, UserName) VALUES ('INV1', 'DOCSU'), ('INV2', 'DOCSU'), ('INV3', 'NODOCS')");
             db.Execute("INSERT INTO InvoiceHeader (InvoiceNumber, UserName, Completed) VALUES ('INV4', 'DOCSU', 1)");
@@ -518,6 +526,11 @@ namespace Melvinix.Tests
             }, pos);
             Assert.Equal(new[] { "MelvinixPOS - frmPOSNew" }, during);
             Assert.True(Ui.Run(() => main.IsDisposed));
+            // The disposed window neither loads tasks nor polls for open documents.
+            WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>(main, "bgwAlertNotifications").IsBusy);
+            Ui.Pump(200);
+            Assert.Equal("Tasks", Ui.Run(() => Get<SimpleButton>(main, "btnTasks").Text));
+            Assert.False(Get<Timer>(main, "timerNotify").Enabled);
         }
 
         [Fact]
