@@ -64,11 +64,13 @@ namespace Melvinix.Tests
                 Assert.Equal("Melvinix Demo Company", Field<TextEdit>(login, "txtCompanyName").Text);
                 Assert.Equal("ADMIN", Field<TextEdit>(login, "txtUserName").Text);
             });
-            // The web data connection string is the configured one.
+            // The web data connection string is the configured one; the accounting direct connection names the company's database.
             var config = new XmlDocument();
             config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             Assert.Equal(ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString,
                 config.SelectSingleNode("//connectionStrings/add[@name='melvinix.Properties.Settings.WebDataConnectionString']/@connectionString").Value);
+            Assert.Equal("Server=127.0.0.1;User Id=postgres;Password=postgres;Database=Melvinix",
+                config.SelectSingleNode("//appSettings/add[@key='AccDirectConnection']/@value").Value);
 
             // A first start on this workstation asks for the user's printers.
             Assert.Equal(new[] { "User Printers" }, LogIn(login, "ADMIN", "admin"));
