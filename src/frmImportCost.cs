@@ -143,8 +143,7 @@ namespace melvinix
 
         /// <summary>
         /// Chooses between a fresh prefilled row and the newest stored one, binds it, then sets
-        /// visibility and read-only state from isNew. Any load error is shown and the form stays
-        /// open.
+        /// visibility and read-only state from isNew. Any load error is shown and the form closes.
         /// </summary>
         private void frmImportCost_Load(object sender, EventArgs e)
         {
@@ -250,6 +249,7 @@ namespace melvinix
             {
                 XtraMessageBox.Show("The import costs could not be loaded.\n\n" + ex.Message,
                     this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
             }
         }
 
@@ -344,14 +344,15 @@ namespace melvinix
 
         /// <summary>
         /// Checks the invoice fields and saves the import cost row. It then adds a payables entry
-        /// for this GRV and agent if none exists, and always adds a supplier journal line. Finally
-        /// it flags the GRV and reprices each part. Calculate is not re-run here, so the stored
-        /// percentages are whatever was last calculated.
+        /// for this GRV and agent if none exists, and adds a supplier journal line once. Finally
+        /// it flags the GRV and reprices each part. Calculate is re-run here, so the stored
+        /// percentages follow the charges as they stand.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             this.Validate();
             bsImportCost.EndEdit();
+            btnCalculate_Click(sender, e);
 
             // Only the first missing item is reported. A VAT or invoice total that rounds to 0
             // counts as missing.
@@ -359,6 +360,8 @@ namespace melvinix
                 string.IsNullOrWhiteSpace(Cost.SupplierNumber) ? "the clearing agent (supplier)" :
                 string.IsNullOrWhiteSpace(Cost.SupInvNo) ? "the supplier invoice number" :
                 string.IsNullOrWhiteSpace(Cost.SuppCurrency) ? "the currency" :
+                Cost.SupInvDate == null ? "the invoice date" :
+                Cost.InvDueDate == null ? "the due date" :
                 Round(Cost.SupInvVAT) == 0 ? "the VAT" :
                 Round(Cost.SupInvTotal) == 0 ? "the invoice total" :
                 null;
@@ -374,10 +377,14 @@ namespace melvinix
             {
                 using (MelvinixDataContext dbContext = new MelvinixDataContext())
                 {
-                    // Save the import cost, then the supplier invoice and journal.
-                    dbContext.ImportCosts.InsertOnSubmit(Cost);
+                    // Save the import cost, then the supplier invoice and journal. A row that an
+                    // earlier press stored before failing is not inserted again.
+                    bool retry = Cost.ID != 0;
+                    if (!retry)
+                        dbContext.ImportCosts.InsertOnSubmit(Cost);
                     // Committed at once by this call, so an error in the steps that follow leaves
-                    // this row stored while the catch reports the failure.
+                    // this row stored while the catch reports the failure; pressing Save again
+                    // goes on from there.
                     dbContext.SubmitChanges();
 
                     string supplier = Cost.SupplierNumber.Trim();
@@ -394,10 +401,13 @@ namespace melvinix
                     }
 
                     // The journal line carries the invoice total negated, e.g. 1,150.00 is posted
-                    // as -1,150.00, and is written on every save regardless of the payables check.
-                    MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(supplier, "Invoice", iGRVNumber,
-                        (double)Round(Cost.SupInvTotal) * -1, Cost.SupInvNo, Cost.SupInvDate.Value, false,
-                        "Import Cost", "Import Cost", 0.0, PubClass.PUserName);
+                    // as -1,150.00, and is written on every save regardless of the payables check,
+                    // unless the earlier press that stored the row posted it already.
+                    if (!retry || dbContext.ExecuteQuery<int>("SELECT COUNT(*) FROM SupplierJournal WHERE SupplierNumber = {0} AND Reference = {1} AND SupInvNo = {2}",
+                            supplier, iGRVNumber, Cost.SupInvNo).Single() == 0)
+                        MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(supplier, "Invoice", iGRVNumber,
+                            (double)Round(Cost.SupInvTotal) * -1, Cost.SupInvNo, Cost.SupInvDate.Value, false,
+                            "Import Cost", "Import Cost", 0.0, PubClass.PUserName);
 
                     // Flag the GRV: local import costs are done.
                     MelvinixDataLib.GRV.UpdateGRVImportCostsDone(iGRVNumber);

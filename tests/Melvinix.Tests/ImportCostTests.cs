@@ -144,7 +144,11 @@ namespace Melvinix.Tests
             Type(form, "txtSupInvNo", "CA-1");
             Ui.Run(() => Get<ComboBoxEdit>(form, "cboCurrency").EditValue = null);
             Assert.Equal(new[] { "Please enter the currency." }, Save(form));
-            Ui.Run(() => Get<ComboBoxEdit>(form, "cboCurrency").EditValue = "R");
+            Ui.Run(() => { Get<ComboBoxEdit>(form, "cboCurrency").EditValue = "R"; Get<DateEdit>(form, "dtInvoiceDate").EditValue = null; });
+            Assert.Equal(new[] { "Please enter the invoice date." }, Save(form));
+            Ui.Run(() => { Get<DateEdit>(form, "dtInvoiceDate").EditValue = DateTime.Today; Get<DateEdit>(form, "dtDueDate").EditValue = null; });
+            Assert.Equal(new[] { "Please enter the due date." }, Save(form));
+            Ui.Run(() => Get<DateEdit>(form, "dtDueDate").EditValue = DateTime.Today);
             Assert.Equal(new[] { "Please enter the VAT." }, Save(form));
             Type(form, "txtSupInvVAT", "150");
             Assert.Equal(new[] { "Please enter the invoice total." }, Save(form));
@@ -156,22 +160,39 @@ namespace Melvinix.Tests
         {
             var form = Open(true, "G100");
             Calculate(form);
+            Type(form, "txtStorage", "100");
             Type(form, "txtSupInvNo", "CA-100");
             Type(form, "txtSupInvVAT", "150");
             Type(form, "txtInvoiceTotal", "1150");
 
             Assert.Equal(new[] { "Import costs saved and inventory costs updated." }, Save(form));
 
-            Assert.Equal(20, db.Number("SELECT TotalCostPer FROM dbo.ImportCost WHERE GRVNumber = 'G100' AND SupplierNumber = 'CLR01' AND SupInvNo = 'CA-100'"));
+            Assert.Equal(21, db.Number("SELECT TotalCostPer FROM dbo.ImportCost WHERE GRVNumber = 'G100' AND SupplierNumber = 'CLR01' AND SupInvNo = 'CA-100'"));
             Assert.Equal(1150, db.Number("SELECT Balance FROM dbo.AccountsPayable WHERE GRVNumber = 'G100' AND SupplierNumber = 'CLR01' AND PONumber = 'PO100'"));
             Assert.Equal(-1150, db.Number("SELECT Amount FROM dbo.SupplierJournal WHERE Reference = 'G100' AND SupplierNumber = 'CLR01' AND UserName = 'ADMIN'"));
             Assert.Equal(1, db.Number("SELECT COUNT(*) FROM dbo.GRVHeader WHERE GRVNumber = 'G100' AND ImportCostsDone = 1"));
-            // (international price + 20 %) x exchange rate 2; Transport keeps its cost.
-            Assert.Equal(new[] { 240.0, 120.0, 30.0 }, new[] { "P1", "P2", "Transport" }
+            // (international price + 21 %) x exchange rate 2; Transport keeps its cost.
+            Assert.Equal(new[] { 242.0, 121.0, 30.0 }, new[] { "P1", "P2", "Transport" }
                 .Select(p => db.Number("SELECT StandardCost FROM dbo.Inventory WHERE PartNumber = {0}", p)).ToArray());
-            Assert.Equal(150, db.Number("SELECT OldStdCost FROM dbo.InventoryImpCostHistory WHERE GRVNumber = 'G100' AND PartNumber = 'P1' AND NewStdCost = 240"));
+            Assert.Equal(150, db.Number("SELECT OldStdCost FROM dbo.InventoryImpCostHistory WHERE GRVNumber = 'G100' AND PartNumber = 'P1' AND NewStdCost = 242"));
             Assert.Equal(2, db.Number("SELECT COUNT(*) FROM dbo.InventoryImpCostHistory WHERE GRVNumber = 'G100'"));
             Assert.Equal(new[] { false, true }, Ui.Run(() => new[] { Get<Control>(form, "btnSave").Visible, Get<Control>(form, "btnPrint").Visible }));
+        }
+
+        [Fact]
+        public void Pressing_Save_again_after_a_failure_part_way_stores_the_costs_once()
+        {
+            // A GRV screen that passes no GRV date fails the payables step, after the row is stored.
+            var form = Open(true, "G500");
+            Ui.Run(() => form.iGRVDate = "");
+            Calculate(form);
+            Type(form, "txtSupInvNo", "CA-500");
+            Type(form, "txtSupInvVAT", "150");
+            Type(form, "txtInvoiceTotal", "1150");
+
+            Assert.StartsWith("The import costs could not be saved.", Assert.Single(Save(form)));
+            Assert.StartsWith("The import costs could not be saved.", Assert.Single(Save(form)));
+            Assert.Equal(1, db.Number("SELECT COUNT(*) FROM dbo.ImportCost WHERE GRVNumber = 'G500'"));
         }
 
         [Fact]
