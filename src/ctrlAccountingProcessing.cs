@@ -3,9 +3,10 @@
  * load the control reads the lock state and tests the accounting connection. It then caches
  * account, module, configuration and error-message lists in PublicVariables and, if no one else
  * holds the lock, claims it and reads the accounting configuration. Each timer tick rechecks and
- * claims the lock, pauses the timer and starts bgwMonitor, whose DoWork calls the MelvinixPostings
- * steps in a fixed order only while IsLockedByOther is false. RunWorkerCompleted releases the lock
- * if this control took it, clears the busy check box and restarts the timer.
+ * claims the lock, reading the configuration again, pauses the timer and starts bgwMonitor, whose
+ * DoWork calls the MelvinixPostings steps in a fixed order only while IsLockedByOther is false.
+ * RunWorkerCompleted releases the lock if this control took it, clears the busy check box, shows
+ * the run's error if it failed and restarts the timer.
  */
 using System;
 using System.Linq;
@@ -51,8 +52,9 @@ namespace melvinix
         private System.ComponentModel.BackgroundWorker bgwMonitor;
         private DevExpress.XtraEditors.LabelControl lblMessage;
         /// <summary>
-        /// Both are replaced in the Load handler when the lock is free; ACFG then holds the first
-        /// AccConfigs row, and its EnableJournals flag gates the journal steps in LoadC.
+        /// Both are replaced in the Load handler when the lock is free, and ACFG again at each tick
+        /// that claims the lock; ACFG then holds the first AccConfigs row, and its EnableJournals
+        /// flag gates the journal steps in LoadC.
         /// </summary>
         MelvinixAccount.AccoutingLINQDataContext DB = new MelvinixAccount.AccoutingLINQDataContext();
         MelvinixAccount.AccConfig ACFG = new MelvinixAccount.AccConfig();
@@ -149,9 +151,9 @@ namespace melvinix
                         ));
                         MelvinixAccount.Classes.MelvinixPostings.GetSupplierDebitNotesToPost();
 
-                        // The journal steps run last, and only when the configuration read at load
-                        // enables them.
-                        if (ACFG.EnableJournals == true)
+                        // The journal steps run last, and only when the configuration read with the
+                        // lock enables them.
+                        if (ACFG?.EnableJournals == true)
                         {
                             lblMessage.BeginInvoke(new MethodInvoker(
                             () => SetMessage("Loading Client Journals...")
@@ -192,7 +194,7 @@ namespace melvinix
             }
             chkSync.Checked = false;
             timer1.Enabled = true;
-            lblMessage.Text = "...";
+            lblMessage.Text = e.Error == null ? "..." : e.Error.Message;
         }
 
         private void SetMessage(string ThisMessage)
@@ -212,6 +214,7 @@ namespace melvinix
                 MelvinixAccount.Classes.ProcessLocking.UpdateAccountingLocked(true, PubClass.PUserName);
 
                 IsLocked = true;
+                ACFG = DB.AccConfigs.FirstOrDefault();
             }
 
             // Disabling the timer for the whole run stops further ticks from starting work until

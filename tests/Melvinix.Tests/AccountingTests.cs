@@ -169,16 +169,24 @@ namespace Melvinix.Tests
         }
 
         [Fact]
-        public void WhileAnotherWorkstationHoldsTheLockARunPostsNothing()
+        public void WhileAnotherWorkstationHoldsTheLockARunPostsNothingAndOnceFreedItPostsTheJournalsToo()
         {
             db.Execute("INSERT INTO dbo.ProcessLocks (ProcessName, Locked, LockedBy, Workstation) VALUES ('Accounting', 1, 'CLERK', 'OTHER-PC')");
             db.Execute("INSERT INTO dbo.InvoiceHeader (InvoiceNumber, IsQuote, Completed, CustomerNumber, InvoiceTotal) VALUES ('INV-B1', 0, 1, 'C1', 10)");
+            db.Execute("INSERT INTO dbo.SupplierJournal (SupplierNumber, Amount, Posted) VALUES ('S1', -10, 0)");
+            db.Execute("UPDATE dbo.AccConfig SET EnableJournals = 1");
             var host = Ui.Run(() => new Form());
             try
             {
-                RunOnce(ShowStrip(host));
+                var strip = ShowStrip(host);
+                RunOnce(strip);
                 Assert.Empty(Postings("INVOICE"));
                 Assert.Equal("OTHER-PC", db.Scalar("SELECT Workstation FROM dbo.ProcessLocks WHERE Locked = 1"));
+
+                db.Execute("UPDATE dbo.ProcessLocks SET Locked = 0");
+                RunOnce(strip);
+                Assert.Equal(new[] { "INV-B1" }, Postings("INVOICE"));
+                Assert.Single(Postings("SUPPLIERJOURNAL"));
             }
             finally
             {
