@@ -279,14 +279,16 @@ namespace melvinix
                 return;
             }
 
-            MelvinixFAC.frmFirearmRegisterN frm = new MelvinixFAC.frmFirearmRegisterN
+            using (MelvinixFAC.frmFirearmRegisterN frm = new MelvinixFAC.frmFirearmRegisterN
             {
                 ViewRegisterOnly = true,
                 FARegID = faRegId,
                 IsFromInvoice = false,
                 InvoiceNumber = ""
-            };
-            frm.ShowDialog(this);
+            })
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void btnChangeItemCode_Click(object sender, EventArgs e)

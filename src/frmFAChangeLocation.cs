@@ -71,7 +71,11 @@ namespace melvinix
         private void btnChangeLocation_Click(object sender, EventArgs e)
         {
             // ValueMember is Location, so EditValue holds the location name itself. It is read
-            // before the confirmation.
+            // before the confirmation, and with no location chosen there is nothing to change.
+            if (cmbLocations.EditValue == null)
+            {
+                return;
+            }
             string location = cmbLocations.EditValue.ToString();
             if (XtraMessageBox.Show("Continue to change Location?", "Confirmation", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) ==

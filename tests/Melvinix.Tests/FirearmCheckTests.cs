@@ -182,6 +182,8 @@ namespace Melvinix.Tests
                 d =>
                 {
                     Assert.Equal("SAFE 1", Ui.All<TextEdit>(d).First(t => t.Name == "txtCurrentLocation").Text);
+                    Ui.All<LookUpEdit>(d).First().EditValue = null;
+                    Ui.Click(d, "Change Location");
                     Ui.All<LookUpEdit>(d).First().EditValue = "SHOWROOM";
                     Later(d, () => Ui.Click(d, "Change Location"));
                 },
