@@ -404,11 +404,14 @@ namespace melvinix
 			if (PubClass.UserMaintenance)
 			{
 				// Unlike the other screens, this one is shown with ShowDialog, so the caller
-				// blocks until the rights setup form closes.
-				new MelvinixCore.GeneralUI.frmUserRightsSetup
+				// blocks until the rights setup form closes, and then disposes it.
+				using (MelvinixCore.GeneralUI.frmUserRightsSetup frm = new MelvinixCore.GeneralUI.frmUserRightsSetup
 				{
 					StartPosition = FormStartPosition.CenterScreen
-				}.ShowDialog();
+				})
+				{
+					frm.ShowDialog();
+				}
 			}
 			else
 			{

@@ -140,6 +140,7 @@ namespace melvinix
                   // ShowDialog blocks until the authentication form closes, so the flag is checked
                   // only after the user has finished with it.
                   Frm.ShowDialog();
+                  Frm.Dispose();
                   if (PubClass.UserAuthenticated == true) {
                        frmInvoiceListM Frm2 = new frmInvoiceListM();
                        Frm2.FormBorderStyle = FormBorderStyle.FixedDialog;

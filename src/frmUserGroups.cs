@@ -4,7 +4,8 @@
  * created on load, tracks group edits and member rows. Membership moves are submitted at once
  * through SaveMembers, while group edits wait for Save. Each focus change and each submit reruns
  * LoadMembers, which rebuilds both lists from the database. Member rows hold copies of the login
- * name and the group name, so Save rewrites the copied group name whenever a group is renamed.
+ * name and the group name, so Save, and SaveMembers for a rename still pending, rewrites the copied
+ * group name whenever a group is renamed.
  */
 using System;
 using System.Collections.Generic;
@@ -164,14 +165,22 @@ namespace melvinix
             try
             {
                 // This submits every pending change in the context, unsaved group edits included,
-                // not only the member rows.
+                // not only the member rows, so those edits take Save's name check and rename their
+                // member rows here too.
+                var changes = db.GetChangeSet();
+                if (changes.Inserts.OfType<UserGroup>().Concat(changes.Updates.OfType<UserGroup>())
+                    .Any(g => string.IsNullOrWhiteSpace(g.GroupName)))
+                    throw new InvalidOperationException("Every group needs a name.");
+                foreach (var group in changes.Updates.OfType<UserGroup>())
+                    foreach (var member in db.UsersInGroups.Where(x => x.GroupID == group.GroupID))
+                        member.GroupName = group.GroupName;
                 db.SubmitChanges();
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show("The members could not be saved.\n\n" + ex.Message, this.Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // A fresh context drops the inserts and deletes that failed, so a later submit
+                // A fresh context drops the changes that failed or were refused, so a later submit
                 // does not try them again. The groups grid is rebound because its old table
                 // belonged to the disposed context.
                 db.Dispose();

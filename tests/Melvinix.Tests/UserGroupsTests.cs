@@ -137,8 +137,18 @@ namespace Melvinix.Tests
 
             Assert.Equal("Shop floor", db.Scalar("SELECT GroupName FROM dbo.UserGroups WHERE GroupID = 2"));
             Assert.Equal("Shop floor", db.Scalar("SELECT GroupName FROM dbo.UsersInGroups WHERE UserID = 2 AND GroupID = 2"));
-            db.Execute("UPDATE dbo.UserGroups SET GroupName = 'Sales' WHERE GroupID = 2");
-            db.Execute("UPDATE dbo.UsersInGroups SET GroupName = 'Sales' WHERE GroupID = 2");
+
+            // A member moved while a rename is pending submits the rename: checked, and the member rows renamed too.
+            Ui.Run(() => Groups.SetRowCellValue(Groups.FocusedRowHandle, "GroupName", " "));
+            Pick("gvNotInGroup", "CAROL");
+            Assert.Equal(new[] { "The members could not be saved.\n\nEvery group needs a name." }, Ui.Answer(() => Ui.Click(form, "Add")));
+            Assert.Equal("Shop floor", db.Scalar("SELECT GroupName FROM dbo.UserGroups WHERE GroupID = 2"));
+            Focus("Shop floor");
+            Ui.Run(() => Groups.SetRowCellValue(Groups.FocusedRowHandle, "GroupName", "Sales"));
+            Pick("gvNotInGroup", "CAROL");
+            Ui.Click(form, "Add");
+            Assert.Equal("Sales", db.Scalar("SELECT GroupName FROM dbo.UsersInGroups WHERE UserID = 2 AND GroupID = 2"));
+            db.Execute("DELETE FROM dbo.UsersInGroups WHERE UserID = 3");
         }
 
         [Fact]
