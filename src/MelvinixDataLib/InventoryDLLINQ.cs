@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 
 namespace MelvinixDataLib
@@ -11,6 +12,12 @@ namespace MelvinixDataLib
             {
                 return db.Inventories.Any(x => x.PartNumber == itemCode);
             }
+        }
+
+        /// <summary>Whether items may be kept by colour and size (aliases).</summary>
+        public static bool IsAliasesEnabled()
+        {
+            return Convert.ToBoolean(Parameters.Setting("AliasesEnabled") ?? false);
         }
     }
 }

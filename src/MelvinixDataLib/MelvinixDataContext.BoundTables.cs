@@ -25,16 +25,6 @@ namespace MelvinixDataLib
             get { return Bound(GetTable<DefaultMessage>()); }
         }
 
-        public Table<ImportCost> ImportCosts
-        {
-            get { return GetTable<ImportCost>(); }
-        }
-
-        public Table<AccountsPayable> AccountsPayables
-        {
-            get { return GetTable<AccountsPayable>(); }
-        }
-
         /// <summary>
         /// Ends the rows added to the bound lists before they are written, as .NET's BindingSource does when such a
         /// row is left or saved; otherwise the list would insert a saved row again at the next add or remove.

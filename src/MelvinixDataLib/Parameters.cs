@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace MelvinixDataLib
 {
@@ -35,6 +36,17 @@ namespace MelvinixDataLib
                     object value = cmd.ExecuteScalar();
                     return value == DBNull.Value ? null : value;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The company's word for a quotation (for example "Quotation" or "Estimate").
+        /// </summary>
+        public static string GetQuotationString()
+        {
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
+                return db.ExecuteQuery<string>("SELECT TOP 1 QuotationString FROM dbo.Parameters").FirstOrDefault();
             }
         }
     }
