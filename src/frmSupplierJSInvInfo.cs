@@ -48,16 +48,16 @@ namespace melvinix
             // Negative handles belong to group or special rows, which hold no document number.
             if (e.RowHandle < 0) return;
 
-            String val = Convert.ToString(e.CellValue);
+            string number = Convert.ToString(e.CellValue);
             // A blank cell opens nothing, so no form is started with an empty number.
-            if (string.IsNullOrWhiteSpace(val)) return;
+            if (string.IsNullOrWhiteSpace(number)) return;
 
             if (e.Column == colGRVNumber)
             {
                 // Shown modeless, so the opened document can stay open beside this window.
                 frmGRVN frm = new frmGRVN();
                 frm.IsNewGRV = false;
-                frm.GRVNum = val;
+                frm.GRVNum = number;
                 frm.GType = eNums.GRVType.Purchases;
                 frm.Show();
                 return;
@@ -66,7 +66,7 @@ namespace melvinix
             if (e.Column == colPONumber)
             {
                 var frm = new frmPurchaseOrders();
-                frm.PONumber = val;
+                frm.PONumber = number;
                 frm.IsFromSupplier = false;
                 frm.IsFromExternal = true;
                 frm.IsNewPO = false;
@@ -81,13 +81,13 @@ namespace melvinix
 
             if (e.Column != colDisbursementNo) return;
 
-            string val = Convert.ToString(e.CellValue);
-            if (string.IsNullOrWhiteSpace(val)) return;
+            string number = Convert.ToString(e.CellValue);
+            if (string.IsNullOrWhiteSpace(number)) return;
 
             // Shown modal, and the using block disposes the dialog once it closes.
             using (frmCashDisbPays frm = new frmCashDisbPays())
             {
-                frm.DisbNo = val;
+                frm.DisbNo = number;
                 frm.ShowDialog(this);
             }
         }
