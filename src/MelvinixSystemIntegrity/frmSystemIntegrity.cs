@@ -1,5 +1,5 @@
 /*
- * The System Integrity window in its plainest form: the user picks the kind of record and types its
+ * The System Integrity window: the user picks the kind of record and types its
  * key, and Open hands both to the OpenRecord callback that the caller set, which opens the record's
  * viewer or answers false when there is nothing to open.
  */
