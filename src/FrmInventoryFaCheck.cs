@@ -97,7 +97,7 @@ namespace melvinix
         /// Stays null if the LabelSettings table has no row, because Load assigns FirstOrDefault.
         /// btnPrintLabel_Click checks for that.
         /// </summary>
-        private MelvinixDataLib.LabelSettings ThisPar = new MelvinixDataLib.LabelSettings();
+        private MelvinixDataLib.LabelSettings _labelSettings = new MelvinixDataLib.LabelSettings();
 
         private void frmInventoryFACheck_Load(object sender, EventArgs e)
         {
@@ -111,7 +111,7 @@ namespace melvinix
 
                 using (MelvinixDataLib.MelvinixDataContext ctx = new MelvinixDataLib.MelvinixDataContext())
                 {
-                    ThisPar = ctx.LabelSettings.FirstOrDefault();
+                    _labelSettings = ctx.LabelSettings.FirstOrDefault();
                 }
 
                 txtCurrentOH.Text = CurrentOh.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -477,7 +477,7 @@ namespace melvinix
         private void btnPrintLabel_Click(object sender, EventArgs e)
         {
             // Nothing prints without a register entry or label settings.
-            if (_faRegId == 0 || ThisPar == null)
+            if (_faRegId == 0 || _labelSettings == null)
             {
                 return;
             }
@@ -487,11 +487,11 @@ namespace melvinix
             // the price checkbox.
             if (UsedFACode.Trim().ToUpper() == ItemCode.Trim().ToUpper())
             {
-                MelvinixLabel.FALabels.PrintSerialLabelUFA(_faRegId, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrice.Checked);
+                MelvinixLabel.FALabels.PrintSerialLabelUFA(_faRegId, _labelSettings.LogoLabels.ToArray(), Convert.ToInt32(_labelSettings.Label1Width), Convert.ToInt32(_labelSettings.Label1Height), chkPrice.Checked);
             }
             else
             {
-                MelvinixLabel.FALabels.PrintSerialLabel(_faRegId, ThisPar.LogoLabels.ToArray(), Convert.ToInt32(ThisPar.Label1Width), Convert.ToInt32(ThisPar.Label1Height), chkPrice.Checked, false);
+                MelvinixLabel.FALabels.PrintSerialLabel(_faRegId, _labelSettings.LogoLabels.ToArray(), Convert.ToInt32(_labelSettings.Label1Width), Convert.ToInt32(_labelSettings.Label1Height), chkPrice.Checked, false);
             }
         }
 
