@@ -362,7 +362,7 @@ namespace melvinix
 
             // Books the adjustment as a move from the warehouse quantity read before the write to
             // the new quantity.
-            MelvinixDataLib.InventoryDL.InsertStockAdjustment(warehouse, ItemCode, warehouseOh, Convert.ToDouble(newQty), "STOCK ADJUSTMENT", "NA", "Serials in stock: " + reasonSelected);
+            MelvinixDataLib.InventoryDL.InsertStockAdjustment(warehouse, ItemCode, warehouseOh, newQty, "STOCK ADJUSTMENT", "NA", "Serials in stock: " + reasonSelected);
 
             // Runs before Reload because Reload overwrites CurrentOh, which is still the old value
             // here.
