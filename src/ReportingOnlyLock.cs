@@ -443,11 +443,11 @@ namespace melvinix
         }
 
         // Report mode hides buttons whose caption starts with a data-changing action.
-        static readonly System.Text.RegularExpressions.Regex ReportActionText =
-            new System.Text.RegularExpressions.Regex(
+        static readonly Regex ReportActionText =
+            new Regex(
                 "^(Update|Save(?! Log)|Delete|Reconcile|Balance|Auto Recon|Cancel|Add|Allow|Change|" +
                 "Create|Post|Remove|Import|Merge|Transfer|Resubmit|Request|Deduct|Mark|Process\\s+\\S)",
-                System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
+                RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
         // ======================================================= report-only lock
 
