@@ -197,9 +197,8 @@ namespace melvinix
                     continue;
 
                 LockedForms.Add(f);
-                Form form = f;
-                form.FormClosed += (s, a) => LockedForms.Remove(form);
-                try { LockControl(form, mode.Value); } catch { }
+                f.FormClosed += (s, a) => LockedForms.Remove(f);
+                try { LockControl(f, mode.Value); } catch { }
             }
         }
 
@@ -282,13 +281,12 @@ namespace melvinix
             // A control that appears after activation gets its own pass as soon as it lands.
             if (Hooked.Add(root))
             {
-                Control container = root;
-                container.ControlAdded += (s, a) =>
+                root.ControlAdded += (s, a) =>
                 {
                     if (!_on) return;
                     try { LockControl(a.Control, mode); } catch { }
                 };
-                container.Disposed += (s, a) => Hooked.Remove(container);
+                root.Disposed += (s, a) => Hooked.Remove(root);
             }
 
             foreach (Control child in root.Controls.Cast<Control>().ToArray())
