@@ -155,16 +155,16 @@ namespace melvinix
 					// Projects just the two columns the check form needs. A null on-hand quantity
 					// becomes 0, and any fractional part is rounded by Convert.ToInt32 to the
 					// nearest whole number, with ties going to even (2.5 gives 2).
-					var arg = melvinixDataContext.Inventories.Where((MelvinixDataLib.Inventory x) => x.PartNumber == key).Select((MelvinixDataLib.Inventory x) => new { x.Description, x.OnHandQty }).FirstOrDefault();
-					if (arg == null)
+					var item = melvinixDataContext.Inventories.Where((MelvinixDataLib.Inventory x) => x.PartNumber == key).Select((MelvinixDataLib.Inventory x) => new { x.Description, x.OnHandQty }).FirstOrDefault();
+					if (item == null)
 					{
 						return false;
 					}
 					new FrmInventoryFaCheck
 					{
 						ItemCode = key,
-						Description = arg.Description,
-						CurrentOh = Convert.ToInt32(arg.OnHandQty.GetValueOrDefault()),
+						Description = item.Description,
+						CurrentOh = Convert.ToInt32(item.OnHandQty.GetValueOrDefault()),
 						StartPosition = FormStartPosition.CenterScreen
 					}.Show();
 					return true;
@@ -260,20 +260,20 @@ namespace melvinix
 					// aliases and alias barcodes. A key equal to an alias barcode opens the item
 					// code that owns that alias. A direct match always takes precedence over an
 					// alias match.
-					string text = (from x in melvinixDataContext.Inventories
+					string itemCode = (from x in melvinixDataContext.Inventories
 						where x.PartNumber == key || x.Barcode == key
 						select x.PartNumber).FirstOrDefault();
-					if (text == null)
+					if (itemCode == null)
 					{
-						text = (from x in melvinixDataContext.InventoryAlias
+						itemCode = (from x in melvinixDataContext.InventoryAlias
 							where x.Alias == key || x.AliasBarcode == key
 							select x.Itemcode).FirstOrDefault();
 					}
-					if (text == null)
+					if (itemCode == null)
 					{
 						return false;
 					}
-					MelvinixCore.clsFormView.ViewInventory(text);
+					MelvinixCore.clsFormView.ViewInventory(itemCode);
 					return true;
 				}
 				case "Document":
