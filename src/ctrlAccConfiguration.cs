@@ -144,7 +144,7 @@ namespace melvinix
 				switch (kind)
 				{
 				case "Item":
-					if (!melvinixDataContext.Inventories.Any((MelvinixDataLib.Inventory x) => x.PartNumber == key))
+					if (!melvinixDataContext.Inventories.Any(x => x.PartNumber == key))
 					{
 						return false;
 					}
@@ -155,7 +155,7 @@ namespace melvinix
 					// Projects just the two columns the check form needs. A null on-hand quantity
 					// becomes 0, and any fractional part is rounded by Convert.ToInt32 to the
 					// nearest whole number, with ties going to even (2.5 gives 2).
-					var item = melvinixDataContext.Inventories.Where((MelvinixDataLib.Inventory x) => x.PartNumber == key).Select((MelvinixDataLib.Inventory x) => new { x.Description, x.OnHandQty }).FirstOrDefault();
+					var item = melvinixDataContext.Inventories.Where(x => x.PartNumber == key).Select(x => new { x.Description, x.OnHandQty }).FirstOrDefault();
 					if (item == null)
 					{
 						return false;
@@ -170,49 +170,49 @@ namespace melvinix
 					return true;
 				}
 				case "Invoice":
-					if (!melvinixDataContext.InvoiceHeaders.Any((MelvinixDataLib.InvoiceHeader x) => x.InvoiceNumber == key))
+					if (!melvinixDataContext.InvoiceHeaders.Any(x => x.InvoiceNumber == key))
 					{
 						return false;
 					}
 					MelvinixCore.clsFormView.ViewInvoice(key);
 					return true;
 				case "Customer":
-					if (!melvinixDataContext.Customers.Any((MelvinixDataLib.Customer x) => x.CustomerNumber == key))
+					if (!melvinixDataContext.Customers.Any(x => x.CustomerNumber == key))
 					{
 						return false;
 					}
 					MelvinixCore.clsFormView.ViewCustomer(key);
 					return true;
 				case "Supplier":
-					if (!melvinixDataContext.Suppliers.Any((MelvinixDataLib.Supplier x) => x.SupplierNumber == key))
+					if (!melvinixDataContext.Suppliers.Any(x => x.SupplierNumber == key))
 					{
 						return false;
 					}
 					MelvinixCore.clsFormView.ViewSupplier(key);
 					return true;
 				case "GRV":
-					if (!melvinixDataContext.GRVHeaders.Any((MelvinixDataLib.GRVHeader x) => x.GRVNumber == key))
+					if (!melvinixDataContext.GRVHeaders.Any(x => x.GRVNumber == key))
 					{
 						return false;
 					}
 					OpenGRV(key);
 					return true;
 				case "CreditNote":
-					if (!melvinixDataContext.CreditNoteHeaders.Any((MelvinixDataLib.CreditNoteHeader x) => x.CreditNoteNumber == key))
+					if (!melvinixDataContext.CreditNoteHeaders.Any(x => x.CreditNoteNumber == key))
 					{
 						return false;
 					}
 					OpenCreditNote(key);
 					return true;
 				case "PurchaseOrder":
-					if (!melvinixDataContext.OrderHeaders.Any((MelvinixDataLib.OrderHeader x) => x.OrderNumber == key))
+					if (!melvinixDataContext.OrderHeaders.Any(x => x.OrderNumber == key))
 					{
 						return false;
 					}
 					OpenPurchaseOrder(key);
 					return true;
 				case "CCV":
-					if (!melvinixDataContext.CCVHeaders.Any((MelvinixDataLib.CCVHeader x) => x.CCVNumber == key))
+					if (!melvinixDataContext.CCVHeaders.Any(x => x.CCVNumber == key))
 					{
 						return false;
 					}
@@ -231,7 +231,7 @@ namespace melvinix
 					int invoiceId;
 					// Here the key is a numeric ID. A key such as "12a" or an empty string fails
 					// TryParse, and the short-circuit returns false without querying the database.
-					if (!int.TryParse(key, out invoiceId) || !melvinixDataContext.SupplierInvoiceHeaders.Any((MelvinixDataLib.SupplierInvoiceHeader x) => x.ID == invoiceId))
+					if (!int.TryParse(key, out invoiceId) || !melvinixDataContext.SupplierInvoiceHeaders.Any(x => x.ID == invoiceId))
 					{
 						return false;
 					}
@@ -244,7 +244,7 @@ namespace melvinix
 					return true;
 				}
 				case "DebitNote":
-					if (!melvinixDataContext.SupplierDebitNoteHeaders.Any((MelvinixDataLib.SupplierDebitNoteHeader x) => x.DebitNoteNumber == key))
+					if (!melvinixDataContext.SupplierDebitNoteHeaders.Any(x => x.DebitNoteNumber == key))
 					{
 						return false;
 					}
@@ -280,17 +280,17 @@ namespace melvinix
 					// Tries invoices, then credit notes, then GRVs, and stops at the first hit. A
 					// number used by both an invoice and a credit note therefore opens the
 					// invoice.
-					if (melvinixDataContext.InvoiceHeaders.Any((MelvinixDataLib.InvoiceHeader x) => x.InvoiceNumber == key))
+					if (melvinixDataContext.InvoiceHeaders.Any(x => x.InvoiceNumber == key))
 					{
 						MelvinixCore.clsFormView.ViewInvoice(key);
 						return true;
 					}
-					if (melvinixDataContext.CreditNoteHeaders.Any((MelvinixDataLib.CreditNoteHeader x) => x.CreditNoteNumber == key))
+					if (melvinixDataContext.CreditNoteHeaders.Any(x => x.CreditNoteNumber == key))
 					{
 						OpenCreditNote(key);
 						return true;
 					}
-					if (melvinixDataContext.GRVHeaders.Any((MelvinixDataLib.GRVHeader x) => x.GRVNumber == key))
+					if (melvinixDataContext.GRVHeaders.Any(x => x.GRVNumber == key))
 					{
 						OpenGRV(key);
 						return true;
