@@ -165,19 +165,19 @@ namespace melvinix
                         cmbCompany.Visible = false;
                         Cursor.Current = Cursors.WaitCursor;
 
-                        string str = section.CompanyItems[0].ServerString;
+                        string serverString = section.CompanyItems[0].ServerString;
                         string dbNameStr = section.CompanyItems[0].DBName;
-                        string str2 = section.CompanyItems[0].URL;
+                        string companyUrl = section.CompanyItems[0].URL;
                         string webData = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString;
 
-                        if (str2 != String.Empty)
+                        if (companyUrl != String.Empty)
                         {
-                            CheckInternet(ref str, str2, ref webData);
+                            CheckInternet(ref serverString, companyUrl, ref webData);
                         }
-                        string DMSConn = BuildDMSConstring(str);
-                        string ACCConn = BuildACCConstring(str, dbNameStr);
-                        string AccDircon = BuildACCDirectConstring(str, dbNameStr);
-                        SetConStrings(str, ACCConn, AccDircon, DMSConn);
+                        string DMSConn = BuildDMSConstring(serverString);
+                        string ACCConn = BuildACCConstring(serverString, dbNameStr);
+                        string AccDircon = BuildACCDirectConstring(serverString, dbNameStr);
+                        SetConStrings(serverString, ACCConn, AccDircon, DMSConn);
                         SetConStringsWEB(webData);
                         PubClass.CompanyName = section.CompanyItems[0].CompName;
                         Cursor.Current = Cursors.Default;
@@ -234,21 +234,21 @@ namespace melvinix
         {
             Cursor.Current = Cursors.WaitCursor;
             int iIdx = cmbCompany.SelectedIndex;
-            string str = _companyServers[iIdx, 1];
-            PubClass.ServerString = str;
+            string serverString = _companyServers[iIdx, 1];
+            PubClass.ServerString = serverString;
             string dbNameStr = _companyServers[iIdx, 2];
-            string str2 = _companyServers[iIdx, 3];
+            string companyUrl = _companyServers[iIdx, 3];
             string webData = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString;
 
-            if (str2 != "")
+            if (companyUrl != "")
             {
                 if (NETDNS.CheckInternetConnection())
                 {
                     IPAddress ipAddress;
-                    if (NETDNS.GetResolvedConnecionIPAddress(str2, out ipAddress))
+                    if (NETDNS.GetResolvedConnecionIPAddress(companyUrl, out ipAddress))
                     {
                         string ipStr = ipAddress.ToString();
-                        string[] conStrings = str.Split(new char[] { ';' });
+                        string[] conStrings = serverString.Split(new char[] { ';' });
                         string tempIpstr = conStrings[0].Substring(12);
                         string[] tempParts = tempIpstr.Split(new char[] { ',' });
                         tempIpstr = tempParts[0];
@@ -256,7 +256,7 @@ namespace melvinix
                         if (string.Compare(tempIpstr, ipStr, StringComparison.Ordinal) != 0)
                         {
                             string newConstr = "Data Source=" + ipStr + "," + port + ";";
-                            str = newConstr + conStrings[1] + ";" + conStrings[2] + ";" + conStrings[3] + ";" + conStrings[4];
+                            serverString = newConstr + conStrings[1] + ";" + conStrings[2] + ";" + conStrings[3] + ";" + conStrings[4];
                         }
                         string[] WebconStrings = webData.Split(new char[] { ';' });
                         if (string.Compare(conStrings[0].Substring(12), ipStr, StringComparison.Ordinal) != 0)
@@ -276,10 +276,10 @@ namespace melvinix
                 }
             }
 
-            string DMSConn = BuildDMSConstring(str);
-            string ACCConn = BuildACCConstring(str, dbNameStr);
-            string AccDircon = BuildACCDirectConstring(str, dbNameStr);
-            SetConStrings(str, ACCConn, AccDircon, DMSConn);
+            string DMSConn = BuildDMSConstring(serverString);
+            string ACCConn = BuildACCConstring(serverString, dbNameStr);
+            string AccDircon = BuildACCDirectConstring(serverString, dbNameStr);
+            SetConStrings(serverString, ACCConn, AccDircon, DMSConn);
             SetConStringsWEB(webData);
             PubClass.CompanyName = cmbCompany.SelectedItem.ToString();
             Cursor.Current = Cursors.Default;
