@@ -398,8 +398,7 @@ namespace melvinix
 
         public void SetConStrings(string constr, string AccCon, string ACCDircon, string DMSConn)
         {
-            var conStr = constr;
-            string str = constr.Split(new char[] { ';' })[0].Substring(12);
+            string serverAddress = constr.Split(new char[] { ';' })[0].Substring(12);
             // Load file and set attributes
             var doc = new XmlDocument();
             doc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
@@ -430,7 +429,7 @@ namespace melvinix
                             if (attribute.Name == "name" && attribute.Value == "melvinix.Properties.Settings.NewDataSQLConnectionString")
                             {
                                 // Update the attribute's value
-                                cstring.Attributes[1].Value = conStr;
+                                cstring.Attributes[1].Value = constr;
                             }
 
 
@@ -451,7 +450,7 @@ namespace melvinix
             // Force refresh of the configuration file
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            Text = "Login - " + str;
+            Text = "Login - " + serverAddress;
         }
 
         /// <summary>
