@@ -1179,7 +1179,7 @@ namespace melvinix
                 {
                     XtraMessageBox.Show("Your Default Printer for this workstation is not setup! Please setup your printers.",
                     "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                    MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                     frmUserPrinters.ShowDialog();                    
                 }
                 else
@@ -1197,7 +1197,7 @@ namespace melvinix
                 {
                     XtraMessageBox.Show("Your Label Printer for this workstation is not setup! Please setup your printers.",
                     "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                    MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                     frmUserPrinters.ShowDialog();
                 }
                 else
@@ -1215,7 +1215,7 @@ namespace melvinix
                 {
                     XtraMessageBox.Show("Your Receipt Printer for this workstation is not setup! Please setup your printers.",
                     "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                    MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                     frmUserPrinters.ShowDialog();
                 }
                 else
@@ -1231,7 +1231,7 @@ namespace melvinix
             }
             else
             {
-                global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                 frmUserPrinters.ShowDialog();
             }
         }        
