@@ -1097,10 +1097,8 @@ namespace melvinix
             string accAutoProcessKeySetting = ConfigurationManager.AppSettings["EnableAccProcessing"];
             if (accAutoProcessKeySetting == null)
             {
-                Configuration ac = null;
                 //load existing config
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ac = config;
+                Configuration ac = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 ac.AppSettings.Settings.Add("EnableAccProcessing", "false");
                 ac.Save(ConfigurationSaveMode.Modified);
@@ -1115,10 +1113,8 @@ namespace melvinix
             string sAccConnection = ConfigurationManager.AppSettings["AccConnection"];
             if (sAccConnection == null || sAccConnection == "")
             {
-                Configuration ac = null;
                 //load existing config
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ac = config;
+                Configuration ac = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 ac.AppSettings.Settings.Add("AccConnection", "ip=127.0.0.1;port=5000;user=admin;password=admin;bookset=test;host=");
                 ac.Save(ConfigurationSaveMode.Modified);
@@ -1133,10 +1129,8 @@ namespace melvinix
             string sAccDirectConnection = ConfigurationManager.AppSettings["AccDirectConnection"];
             if (sAccDirectConnection == null)
             {
-                Configuration ac = null;
                 //load existing config
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ac = config;
+                Configuration ac = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 ac.AppSettings.Settings.Add("AccDirectConnection", "Server=127.0.0.1;User Id=postgres;Password=<password>;Database=bookset_test;");
                 ac.Save(ConfigurationSaveMode.Modified);
