@@ -165,19 +165,19 @@ namespace melvinix
                         cmbCompany.Visible = false;
                         Cursor.Current = Cursors.WaitCursor;
 
-                        string str = section.CompanyItems[0].ServerString;
+                        string serverString = section.CompanyItems[0].ServerString;
                         string dbNameStr = section.CompanyItems[0].DBName;
-                        string str2 = section.CompanyItems[0].URL;
+                        string companyUrl = section.CompanyItems[0].URL;
                         string webData = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString;
 
-                        if (str2 != String.Empty)
+                        if (companyUrl != String.Empty)
                         {
-                            CheckInternet(ref str, str2, ref webData);
+                            CheckInternet(ref serverString, companyUrl, ref webData);
                         }
-                        string DMSConn = BuildDMSConstring(str);
-                        string ACCConn = BuildACCConstring(str, dbNameStr);
-                        string AccDircon = BuildACCDirectConstring(str, dbNameStr);
-                        SetConStrings(str, ACCConn, AccDircon, DMSConn);
+                        string DMSConn = BuildDMSConstring(serverString);
+                        string ACCConn = BuildACCConstring(serverString, dbNameStr);
+                        string AccDircon = BuildACCDirectConstring(serverString, dbNameStr);
+                        SetConStrings(serverString, ACCConn, AccDircon, DMSConn);
                         SetConStringsWEB(webData);
                         PubClass.CompanyName = section.CompanyItems[0].CompName;
                         Cursor.Current = Cursors.Default;
@@ -234,21 +234,21 @@ namespace melvinix
         {
             Cursor.Current = Cursors.WaitCursor;
             int iIdx = cmbCompany.SelectedIndex;
-            string str = _companyServers[iIdx, 1];
-            PubClass.ServerString = str;
+            string serverString = _companyServers[iIdx, 1];
+            PubClass.ServerString = serverString;
             string dbNameStr = _companyServers[iIdx, 2];
-            string str2 = _companyServers[iIdx, 3];
+            string companyUrl = _companyServers[iIdx, 3];
             string webData = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.WebDataConnectionString"].ConnectionString;
 
-            if (str2 != "")
+            if (companyUrl != "")
             {
                 if (NETDNS.CheckInternetConnection())
                 {
                     IPAddress ipAddress;
-                    if (NETDNS.GetResolvedConnecionIPAddress(str2, out ipAddress))
+                    if (NETDNS.GetResolvedConnecionIPAddress(companyUrl, out ipAddress))
                     {
                         string ipStr = ipAddress.ToString();
-                        string[] conStrings = str.Split(new char[] { ';' });
+                        string[] conStrings = serverString.Split(new char[] { ';' });
                         string tempIpstr = conStrings[0].Substring(12);
                         string[] tempParts = tempIpstr.Split(new char[] { ',' });
                         tempIpstr = tempParts[0];
@@ -256,7 +256,7 @@ namespace melvinix
                         if (string.Compare(tempIpstr, ipStr, StringComparison.Ordinal) != 0)
                         {
                             string newConstr = "Data Source=" + ipStr + "," + port + ";";
-                            str = newConstr + conStrings[1] + ";" + conStrings[2] + ";" + conStrings[3] + ";" + conStrings[4];
+                            serverString = newConstr + conStrings[1] + ";" + conStrings[2] + ";" + conStrings[3] + ";" + conStrings[4];
                         }
                         string[] WebconStrings = webData.Split(new char[] { ';' });
                         if (string.Compare(conStrings[0].Substring(12), ipStr, StringComparison.Ordinal) != 0)
@@ -276,10 +276,10 @@ namespace melvinix
                 }
             }
 
-            string DMSConn = BuildDMSConstring(str);
-            string ACCConn = BuildACCConstring(str, dbNameStr);
-            string AccDircon = BuildACCDirectConstring(str, dbNameStr);
-            SetConStrings(str, ACCConn, AccDircon, DMSConn);
+            string DMSConn = BuildDMSConstring(serverString);
+            string ACCConn = BuildACCConstring(serverString, dbNameStr);
+            string AccDircon = BuildACCDirectConstring(serverString, dbNameStr);
+            SetConStrings(serverString, ACCConn, AccDircon, DMSConn);
             SetConStringsWEB(webData);
             PubClass.CompanyName = cmbCompany.SelectedItem.ToString();
             Cursor.Current = Cursors.Default;
@@ -398,8 +398,7 @@ namespace melvinix
 
         public void SetConStrings(string constr, string AccCon, string ACCDircon, string DMSConn)
         {
-            var conStr = constr;
-            string str = constr.Split(new char[] { ';' })[0].Substring(12);
+            string serverAddress = constr.Split(new char[] { ';' })[0].Substring(12);
             // Load file and set attributes
             var doc = new XmlDocument();
             doc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
@@ -430,7 +429,7 @@ namespace melvinix
                             if (attribute.Name == "name" && attribute.Value == "melvinix.Properties.Settings.NewDataSQLConnectionString")
                             {
                                 // Update the attribute's value
-                                cstring.Attributes[1].Value = conStr;
+                                cstring.Attributes[1].Value = constr;
                             }
 
 
@@ -451,7 +450,7 @@ namespace melvinix
             // Force refresh of the configuration file
             ConfigurationManager.RefreshSection("connectionStrings");
 
-            Text = "Login - " + str;
+            Text = "Login - " + serverAddress;
         }
 
         /// <summary>
@@ -1098,10 +1097,8 @@ namespace melvinix
             string accAutoProcessKeySetting = ConfigurationManager.AppSettings["EnableAccProcessing"];
             if (accAutoProcessKeySetting == null)
             {
-                Configuration ac = null;
                 //load existing config
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ac = config;
+                Configuration ac = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 ac.AppSettings.Settings.Add("EnableAccProcessing", "false");
                 ac.Save(ConfigurationSaveMode.Modified);
@@ -1116,10 +1113,8 @@ namespace melvinix
             string sAccConnection = ConfigurationManager.AppSettings["AccConnection"];
             if (sAccConnection == null || sAccConnection == "")
             {
-                Configuration ac = null;
                 //load existing config
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ac = config;
+                Configuration ac = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 ac.AppSettings.Settings.Add("AccConnection", "ip=127.0.0.1;port=5000;user=admin;password=admin;bookset=test;host=");
                 ac.Save(ConfigurationSaveMode.Modified);
@@ -1134,10 +1129,8 @@ namespace melvinix
             string sAccDirectConnection = ConfigurationManager.AppSettings["AccDirectConnection"];
             if (sAccDirectConnection == null)
             {
-                Configuration ac = null;
                 //load existing config
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ac = config;
+                Configuration ac = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 ac.AppSettings.Settings.Add("AccDirectConnection", "Server=127.0.0.1;User Id=postgres;Password=<password>;Database=bookset_test;");
                 ac.Save(ConfigurationSaveMode.Modified);
@@ -1180,7 +1173,7 @@ namespace melvinix
                 {
                     XtraMessageBox.Show("Your Default Printer for this workstation is not setup! Please setup your printers.",
                     "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                    MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                     frmUserPrinters.ShowDialog();                    
                 }
                 else
@@ -1198,7 +1191,7 @@ namespace melvinix
                 {
                     XtraMessageBox.Show("Your Label Printer for this workstation is not setup! Please setup your printers.",
                     "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                    MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                     frmUserPrinters.ShowDialog();
                 }
                 else
@@ -1216,7 +1209,7 @@ namespace melvinix
                 {
                     XtraMessageBox.Show("Your Receipt Printer for this workstation is not setup! Please setup your printers.",
                     "Printer Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                    MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                     frmUserPrinters.ShowDialog();
                 }
                 else
@@ -1232,7 +1225,7 @@ namespace melvinix
             }
             else
             {
-                global::MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new global::MelvinixCore.GeneralUI.frmUserPrinters();
+                MelvinixCore.GeneralUI.frmUserPrinters frmUserPrinters = new MelvinixCore.GeneralUI.frmUserPrinters();
                 frmUserPrinters.ShowDialog();
             }
         }        
