@@ -388,8 +388,8 @@ namespace melvinix
     {
       // The accounts dialog is modal and disposed on close, so the count refresh below runs only
       // after any account changes are saved, not at the next fetch tick.
-      using (var open = new frmMailAccounts())
-        open.ShowDialog(this);
+      using (var dlg = new frmMailAccounts())
+        dlg.ShowDialog(this);
 
       RefreshMailCount();
     }
@@ -744,7 +744,7 @@ namespace melvinix
     /// </summary>
     private long LoadOpenInv(BackgroundWorker worker, DoWorkEventArgs e)
     {
-      long intSTarget = 0;
+      long result = 0;
       if (worker.CancellationPending == true)
       {
         e.Cancel = true;
@@ -767,7 +767,7 @@ namespace melvinix
           throw;
         }
       }
-      return intSTarget;
+      return result;
     }
 
     /// <summary>
