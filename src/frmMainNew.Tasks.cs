@@ -52,11 +52,11 @@ namespace melvinix
         /// </summary>
         private long LoadD(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long AllLoopCount = 0;
+            long result = 0;
             if (worker.CancellationPending)
             {
                 e.Cancel = true;
-                return AllLoopCount;
+                return result;
             }
 
             try
@@ -186,7 +186,7 @@ namespace melvinix
                 // sees the original failure.
                 throw;
             }
-            return AllLoopCount;
+            return result;
         }
 
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
