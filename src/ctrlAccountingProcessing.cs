@@ -54,7 +54,7 @@ namespace melvinix
         /// <summary>
         /// Both are replaced in the Load handler when the lock is free, and ACFG again at each tick
         /// that claims the lock; ACFG then holds the first AccConfigs row, and its EnableJournals
-        /// flag gates the journal steps in LoadC.
+        /// flag gates the journal steps in RunPostings.
         /// </summary>
         MelvinixAccount.AccoutingLINQDataContext DB = new MelvinixAccount.AccoutingLINQDataContext();
         MelvinixAccount.AccConfig ACFG = new MelvinixAccount.AccConfig();
@@ -65,20 +65,20 @@ namespace melvinix
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, so LoadC reaches the label through BeginInvoke rather than
+        /// Runs on a thread-pool thread, so RunPostings reaches the label through BeginInvoke rather than
         /// setting it directly.
         /// </summary>
         private void bgwMonitor_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
-            e.Result = LoadC(worker, e);
+            e.Result = RunPostings(worker, e);
         }
 
         /// <summary>
         /// Always returns 0; the value only fills e.Result. A cancellation request is honoured only
         /// before the first step, because the flag is not checked again between postings.
         /// </summary>
-        private Int64 LoadC(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
+        private Int64 RunPostings(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
             Int64 result = 0;
             if (worker.CancellationPending)

@@ -820,12 +820,12 @@ namespace melvinix
     }
 
     /// <summary>
-    /// Runs LoadD on the pool thread and stores what it returns in e.Result.
+    /// Runs LoadTasks on the pool thread and stores what it returns in e.Result.
     /// </summary>
     private void bgwLoad_DoWork(object sender, DoWorkEventArgs e)
     {
       BackgroundWorker worker = sender as BackgroundWorker;
-      e.Result = LoadD(worker, e);
+      e.Result = LoadTasks(worker, e);
 
     }
 

@@ -50,7 +50,7 @@ namespace melvinix
         /// Checks for cancellation only once, before any query. After that, every query runs to the
         /// end. The returned count is never changed from zero in this method.
         /// </summary>
-        private long LoadD(BackgroundWorker worker, DoWorkEventArgs e)
+        private long LoadTasks(BackgroundWorker worker, DoWorkEventArgs e)
         {
             long result = 0;
             if (worker.CancellationPending)
@@ -192,7 +192,7 @@ namespace melvinix
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The counts go in this order: new, awaiting reply, closed. This reads the lists
-            // assigned by LoadD, so nothing is shown when the worker was cancelled or failed.
+            // assigned by LoadTasks, so nothing is shown when the worker was cancelled or failed.
             if (e.Cancelled || e.Error != null) return;
             TaskMailPanel.ShowTasks(btnTasks, BothNewLists.Count(), BothLists.Count(), BothClosedList.Count());
 
