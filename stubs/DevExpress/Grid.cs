@@ -444,7 +444,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (cm == null) return;
             GridControl?.CancelEdit();
             GridControl?.ClearSelection();
-            if (newItem != null) (Inner as ICancelAddNew)?.CancelNew(Inner.IndexOf(newItem));
+            if (newItem != null)
+            {
+                // the new row is the last: the current cell leaves it before it is removed, as in DeleteRow
+                if (GridControl != null) GridControl.CurrentCell = null;
+                (Inner as ICancelAddNew)?.CancelNew(Inner.IndexOf(newItem));
+                ShowFocusedRow();
+            }
             else cm.CancelCurrentEdit();
             newItem = null;
             rowDirty = false;

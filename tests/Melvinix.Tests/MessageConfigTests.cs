@@ -54,10 +54,12 @@ namespace Melvinix.Tests
 
         int TypeId(string name) => Convert.ToInt32(db.Scalar("SELECT ID FROM dbo.MessageClass WHERE MessageClass = {0}", name));
 
+        int TypeHandle(string name) => Ui.Run(() => Enumerable.Range(0, Types.DataRowCount).First(h => ((MessageClass)Types.GetRow(h)).MessageClass1 == name));
+
         void FocusType(string name)
         {
-            Ui.Run(() => Types.FocusedRowHandle = Enumerable.Range(0, Types.DataRowCount)
-                .First(h => ((MessageClass)Types.GetRow(h)).MessageClass1 == name));
+            int handle = TypeHandle(name);
+            Ui.Run(() => Types.FocusedRowHandle = handle);
         }
 
         int SubTypeId(string name) => Convert.ToInt32(db.Scalar("SELECT ID FROM dbo.MessageClassBridge WHERE MessageSubClass = {0}", name));
@@ -128,8 +130,17 @@ namespace Melvinix.Tests
             AddRow(Types, "MessageClass1", "Draft");
             AddRow(SubTypes, "MessageSubClass", "Early");
 
-            var texts = Ui.Answer(() => SubTypes.UpdateCurrentRow(), DialogResult.No);
-            Assert.StartsWith("Save the new type before adding sub types to it.", Assert.Single(texts));
+            // answered No on Save: the new sub type, last in the list, is dropped and the type is saved
+            var texts = Ui.Answer(() => Ui.Click(form, "Save"), DialogResult.No, DialogResult.OK);
+            Assert.StartsWith("Save the new type before adding sub types to it.", texts[0]);
+            Assert.Equal("Saved.", texts[1]);
+            Assert.Equal(1, db.Count("MessageClass", "MessageClass = 'Draft'"));
+            Assert.Equal(0, db.Count("MessageClassBridge", "MessageSubClass = 'Early'"));
+
+            // then another type clicked: its sub types show
+            Ui.ClickCell(Types, TypeHandle("Sales"), Types.Columns["MessageClass1"]);
+            Assert.Equal("Sub types of Sales", Ui.Run(() => Get<Control>("lblSubTypes").Text));
+            Assert.Contains("Quote", SubTypeNames());
         }
 
         [Fact]
